@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Renlera.Common;
-using Renlera.COP.Entity;
 using Renlera.Common.SmartControl;
 using System.Text.RegularExpressions;
 

@@ -9,7 +9,6 @@ using Renlera.Common.SmartControl;
 using Renlera.Framework;
 using Renlera.Common;
 using Renlera.Common.IKey;
-using Renlera.COP.Entity;
 
 namespace Renlera.COP.UI
 {

@@ -10,7 +10,6 @@ using System.Dynamic;
 using Renlera.Common;
 using Renlera.Framework;
 using Renlera.Common.SmartControl;
-using Renlera.Framework.Utility;
 
 namespace Renlera.COP.UI
 {

@@ -153,7 +153,7 @@ namespace Renlera.COP.UI
 			this.textBoxDep_Code_Chg.Caption = "";
 			this.textBoxDep_Code_Chg.CaseSensitive = false;
 			this.textBoxDep_Code_Chg.Code = "";
-			this.textBoxDep_Code_Chg.CodeList = Renlera.Common.Data.CodeLists.Country;
+			this.textBoxDep_Code_Chg.CodeList = Renlera.Common.Data.CodeLists.Custom;
 			this.textBoxDep_Code_Chg.Comment = "注册海关   代码输入  例如：0100;";
 			this.textBoxDep_Code_Chg.CommentCodeList = false;
 			this.textBoxDep_Code_Chg.EnterChangeFocus = true;

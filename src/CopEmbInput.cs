@@ -11,10 +11,8 @@ using Renlera.Framework;
 using Renlera.Framework.BaseCommonControl;
 
 using Renlera.Common;
-using Renlera.Entity;
 
 using Renlera.COP.UI;
-using Renlera.COP.Entity;
 
 
 namespace Renlera.COP.UI

@@ -7,13 +7,11 @@ using System.Data;
 using System.Web;
 using System.Web.Services;
 using Renlera.Framework;
+using Renlera.Framework.BaseCommonControl;
 using Renlera.Common;
-using Renlera.COP.Blls;
 using Renlera.Common.SmartControl;
-using Renlera.CodeList.Entity;
 
 using Renlera.REF;
-using Renlera.CopEnt.Manager;
 
 namespace Renlera.COP.UI
 {

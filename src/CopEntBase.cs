@@ -5,10 +5,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using Client;
 using Renlera.Common;
 using Renlera.Common.Data;
-using Renlera.Common.CommData;
 
 namespace Renlera.COP.UI
 {

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Renlera.Common;
 using Renlera.Common.IKey;
-using Renlera.COP.Common;
 using Renlera.COP.UI.PRN;
 using Renlera.COP.UI.QRY;
-using Renlera.COP.CommonUI.INS;
 using Renlera.Framework;
-using Renlera.Framework.Ent;
 using Renlera.Framework.BaseCommonControl;
 
 namespace Renlera.COP.UI

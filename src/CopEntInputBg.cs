@@ -5,11 +5,8 @@ using System.Collections;
 using System.Windows.Forms;
 using Renlera.Framework;
 using Renlera.Common;
-using Renlera.Common.Entity;
 using Renlera.Framework.BaseCommonControl;
 using Renlera.Common.SmartControl;
-using Renlera.COP.Entity;
-using Renlera.COP.BSImp;
 using Renlera.REF;
 using Renlera.COP;
 

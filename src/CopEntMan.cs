@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Renlera.COP.Entity;
-using Renlera.COP.IBLL;
 using Renlera.Common;
 using Renlera.Common.SmartControl;
 using Renlera.Common.Data;

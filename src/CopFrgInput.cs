@@ -8,8 +8,6 @@ using System.EnterpriseServices;
 
 using Renlera.Framework;
 using Renlera.Common;
-using Renlera.Common.Enumerate;
-using Renlera.Common.CodeList;
 using Renlera.Common.IKey;
 
 using Renlera.COP;

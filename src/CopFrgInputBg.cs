@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using Renlera.Framework;
+using Renlera.Framework.BaseCommonControl;
 using Renlera.Common;
 using Renlera.Common.SmartControl;
-using Renlera.Common.Server;
 using Renlera.REF;
 
 namespace Renlera.COP.UI

@@ -8,7 +8,6 @@ using Renlera.Framework;
 using Renlera.Common;
 using Renlera.Common.SmartControl;
 using Renlera.REF;
-using Renlera.COP.Common;
 using LoadControlEventArgs = Renlera.Framework.BaseCommonControl.LoadControlEventArgs;
 namespace Renlera.COP.UI
 {

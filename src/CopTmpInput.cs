@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Renlera.Common;
 using Renlera.Common.IKey;
-using Renlera.COP.UI.TOOLS;
 using Renlera.Framework;
 using Renlera.Framework.BaseCommonControl;
 
@@ -770,8 +769,8 @@ namespace Renlera.COP.UI
 				//检查非空字段
 				string str = CopControlBase.notNullFieldCheck("entzancun", entEntity);
 				// Missing required fields block the save, except for a change whose only gaps
-				// include the transport mode and whose master customs code is filled in.
-				if (str.Length != 0 && (copTmpBase.textBoxtOperType.Text == "新增" || str.IndexOf("运输方式|") < 0 || copTmpBase.textBoxMaster_Cus_Code.Text==""))
+				// include the transport mode.
+				if (str.Length != 0 && (copTmpBase.textBoxtOperType.Text == "新增" || str.IndexOf("运输方式|") < 0))
 				{
 					MessageBox.Show(str);
 					return;

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using Renlera.COP.UI.PRN;
 using Renlera.Common;
 using Renlera.Common.Data;
-using Renlera.Common.Send;
-using Renlera.Common.UI;
-using Renlera.Common.Sim;
 
 namespace Renlera.COP.UI.PRN
 {

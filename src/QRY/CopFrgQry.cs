@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Renlera.Framework;
 using Renlera.Common;
-using Renlera.COP.Entity;
-using Dict;
 
 
 namespace Renlera.COP.UI.QRY
