@@ -91,15 +91,20 @@ namespace Renlera.Shell
 		private void Settings_Click(object sender, EventArgs e)
 		{
 			if (new SettingsForm().ShowDialog(this) == DialogResult.OK)
-			{
-				// 界面在构造时读取注册表，设置改变后重新建立
-				screenPanel.Controls.Clear();
-				toolBarPanel.Controls.Clear();
-				toolBarPanel.Height = 0;
-				current = null;
-				host.Reset();
-				this.Text = APP_TITLE;
-			}
+				ApplySettings();
+		}
+
+		/// <summary>
+		/// 界面在构造时读取注册表，设置改变后重新建立
+		/// </summary>
+		public void ApplySettings()
+		{
+			screenPanel.Controls.Clear();
+			toolBarPanel.Controls.Clear();
+			toolBarPanel.Height = 0;
+			current = null;
+			host.Reset();
+			this.Text = APP_TITLE;
 		}
 
 		private void Exit_Click(object sender, EventArgs e)

@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# 在干净的 Debian 机器上准备运行环境：安装缺少的软件包，启动数据库并建库，启动所需的替身服务。
+set -e
+cd "$(dirname "$0")/.."
+SUDO=""; [ "$(id -u)" = 0 ] || SUDO=sudo
+PKGS="mono-devel libgdiplus xvfb xauth fonts-wqy-zenhei mariadb-server"
+MISSING=""
+for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || MISSING="$MISSING $p"; done
+if [ -n "$MISSING" ]; then
+	$SUDO apt-get update -qq
+	DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq $MISSING >/dev/null
+fi
+# 数据库：MariaDB（Oracle 模式由程序的每个会话设置）
+if ! mariadb-admin ping >/dev/null 2>&1 && ! $SUDO mariadb-admin ping >/dev/null 2>&1; then
+	$SUDO service mariadb start >/dev/null 2>&1 || ($SUDO mysqld_safe >/dev/null 2>&1 &)
+	for i in $(seq 1 30); do $SUDO mariadb-admin ping >/dev/null 2>&1 && break; sleep 1; done
+fi
+$SUDO mariadb -e "CREATE DATABASE IF NOT EXISTS cop CHARACTER SET utf8mb4; CREATE USER IF NOT EXISTS 'cop'@'localhost' IDENTIFIED BY 'cop'; CREATE USER IF NOT EXISTS 'cop'@'127.0.0.1' IDENTIFIED BY 'cop'; GRANT ALL ON cop.* TO 'cop'@'localhost'; GRANT ALL ON cop.* TO 'cop'@'127.0.0.1';"
+if [ -f db/schema.sql ]; then
+	mariadb -ucop -pcop cop < db/schema.sql
+fi
