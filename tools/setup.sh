@@ -19,3 +19,10 @@ $SUDO mariadb -e "CREATE DATABASE IF NOT EXISTS cop CHARACTER SET utf8mb4; CREAT
 if [ -f db/schema.sql ]; then
 	mariadb -ucop -pcop cop < db/schema.sql
 fi
+# 备案数据下载服务的替身（stubs/RefService）：端口取自 shell/App.config 的 RefServiceUrl，未在监听时于后台启动
+command -v python3 >/dev/null || { $SUDO apt-get update -qq; DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq python3 >/dev/null; }
+REF_PORT=$(sed -n 's|.*"RefServiceUrl" value="http://127.0.0.1:\([0-9]*\)/".*|\1|p' shell/App.config)
+if ! (exec 3<>/dev/tcp/127.0.0.1/$REF_PORT) 2>/dev/null; then
+	nohup python3 stubs/RefService/ref_service.py $REF_PORT >/dev/null 2>&1 &
+	for i in $(seq 1 20); do (exec 3<>/dev/tcp/127.0.0.1/$REF_PORT) 2>/dev/null && break; sleep 0.5; done
+fi
