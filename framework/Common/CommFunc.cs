@@ -21,7 +21,8 @@ namespace Renlera.Common
 		}
 
 		/// <summary>
-		/// 收集容器中名称以 textBox 开头（不分大小写）的控件，键为其余部分即列名，查找不分大小写
+		/// 收集容器中名称以 textBox 开头（不分大小写）的控件，键为其余部分即列名，查找不分大小写；
+		/// 设计时即禁用的框（只显示操作类型）不收，ClearList 不清它
 		/// </summary>
 		public static Hashtable BuildList(Control container)
 		{
@@ -29,7 +30,7 @@ namespace Renlera.Common
 			foreach (Control ctrl in container.Controls)
 			{
 				string name = ctrl.Name;
-				if (name != null && name.Length > 7 && name.Substring(0, 7).ToLower() == "textbox" && ctrl is TextBox)
+				if (name != null && name.Length > 7 && name.Substring(0, 7).ToLower() == "textbox" && ctrl is TextBox && ctrl.Enabled)
 					list[name.Substring(7)] = ctrl;
 			}
 			return list;
