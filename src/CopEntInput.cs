@@ -500,7 +500,6 @@ namespace Renlera.COP.UI
             // non-numeric cell makes Convert.ToDecimal throw.
             decimal inv_total = 0;
             decimal act_total = 0;
-            CommFunc.View2Entity(this.copEntBase.ControlList, this.copEntBase.cop_ent_base);
             for (int i = 0; i < this.copEntInv.cop_ent_inv.DefaultView.Count; i++)
             {
                 if (this.copEntInv.cop_ent_inv.DefaultView[i]["INV_FUND"].ToString().Trim() != "")
@@ -510,6 +509,7 @@ namespace Renlera.COP.UI
             }
             this.copEntBase.textBoxINV_TOLTAL.Text = inv_total.ToString("f2");
             this.copEntBase.textBoxACT_FUND.Text = act_total.ToString("f2");
+            CommFunc.View2Entity(this.copEntBase.ControlList, this.copEntBase.cop_ent_base);
             // The check box is stored as "1" or "0" in the first base row. This needs at least one
             // row, which clearForm4Add always adds.
             if (copEntBase.checkBoCURE_ENT_FLAG.Checked)

@@ -1,0 +1,83 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Renlera.Common;
+using Renlera.Common.SmartControl;
+using Renlera.COP;
+using Renlera.Framework;
+using Xunit;
+
+namespace Renlera.Tests
+{
+	public class EditorTests : IDisposable
+	{
+		private Hashtable saved = Db.SetBroker(Db.BROKER);
+
+		public void Dispose()
+		{
+			Db.Restore(saved);
+		}
+
+		private static void Set(Control screen, string name, string text)
+		{
+			Ui.Find(screen, name).Text = text;
+		}
+
+		private static string Get(Control screen, string name)
+		{
+			return Ui.Find(screen, name).Text;
+		}
+
+		/// <summary>
+		/// 暂存，返回弹出的消息
+		/// </summary>
+		private static string Save(BaseUserControl screen)
+		{
+			return string.Join(";", (string[])Ui.Answer(delegate { Ui.Press(screen, "暂存"); }).ToArray(typeof(string)));
+		}
+
+		private static void AddRow(Control panel, string method, string[] fields)
+		{
+			for (int i = 0; i < fields.Length; i += 2)
+				Set(panel, fields[i], fields[i + 1]);
+			panel.GetType().GetMethod(method).Invoke(panel, null);
+		}
+
+		[Fact]
+		public void EntSavesReopensChangesAndDeletes()
+		{
+			BaseUserControl screen = Ui.Open("Renlera.COP.UI.CopEntInput", null);
+			Set(screen, "textBoxNAME_SAIC", "上海测试有限公司");
+			Set(screen, "textBoxRG_FUND", "500");
+			Control inv = Ui.Find(screen, "copEntInv");
+			Control man = Ui.Find(screen, "copEntMan");
+			AddRow(inv, "lvUpdate", new string[] { "textBoxINV_CO", "甲公司", "textBoxINV_FUND", "100", "textBoxACT_FUND", "80" });
+			AddRow(inv, "lvUpdate", new string[] { "textBoxINV_CO", "乙公司", "textBoxINV_FUND", "200", "textBoxACT_FUND", "150" });
+			AddRow(man, "lvUpdate", new string[] { "textBoxMANAG_NAME", "张三" });
+			AddRow(man, "lvUpdate", new string[] { "textBoxMANAG_NAME", "李四" });
+			Assert.Contains("暂存成功", Save(screen));
+			string no = Get(screen, "textBoxPRE_SEQ_NO");
+			Assert.Equal(18, no.Length);
+			Assert.Equal("[预录入表] 已暂存", screen.Title);
+
+			Ui.Answer(delegate { Ui.Open("Renlera.COP.UI.CopEntInput", new object[] { no, null }); });
+			Assert.Equal("[预录入表] 已暂存", screen.Title);
+			Assert.Equal("上海测试有限公司", Get(screen, "textBoxNAME_SAIC"));
+			Assert.Equal("500.00", Get(screen, "textBoxRG_FUND"));
+			Assert.Equal(2, ((ListView)Ui.Find(inv, "lvInvList")).Items.Count);
+			Assert.Equal(2, ((ListView)Ui.Find(man, "lvManList")).Items.Count);
+
+			Set(screen, "textBoxNAME_SAIC", "上海测试二有限公司");
+			((ListView)Ui.Find(inv, "lvInvList")).Items[1].Selected = true;
+			AddRow(inv, "lvUpdate", new string[] { "textBoxINV_FUND", "300" });
+			Assert.Contains("暂存成功", Save(screen));
+			Ui.Answer(delegate { Ui.Open("Renlera.COP.UI.CopEntInput", new object[] { no, null }); });
+			Assert.Equal("上海测试二有限公司", Get(screen, "textBoxNAME_SAIC"));
+			Assert.Equal(400m, Db.Scalar("select INV_TOLTAL from PRE_B_CUS_BASE where PRE_SEQ_NO = @0", no));
+			Assert.Equal(230m, Db.Scalar("select ACT_FUND from PRE_B_CUS_BASE where PRE_SEQ_NO = @0", no));
+
+			Ui.Answer(delegate { Ui.Press(screen, "删除"); }, DialogResult.Yes, DialogResult.OK);
+			Assert.Equal(0, Db.Count(no));
+		}
+	}
+}
