@@ -529,6 +529,7 @@ namespace Renlera.COP.UI
 			this.textBoxID_NUMBER.Text = "tIDNumber";
 			this.textBoxID_NUMBER.UpDownChangeFocus = true;
 			this.textBoxID_NUMBER.WarningBackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+			this.textBoxID_NUMBER.Validating += new System.ComponentModel.CancelEventHandler(this.IDNumberCheck);
 			// 
 			// textBoxDECL_CARD
 			// 

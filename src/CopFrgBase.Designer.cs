@@ -1794,7 +1794,7 @@ namespace Renlera.COP.UI
 
         private void getCurrDate(object sender, EventArgs e)
         {
-            if (CopEntInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEntInput.STAT[2]) == -1)
+            if (CopFrgInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopFrgInput.STAT[2]) == -1)
                 this.textBoxREG_DATE.Value = System.DateTime.Now.ToString(); //注册时间
         }
 
@@ -1859,7 +1859,7 @@ namespace Renlera.COP.UI
         private void tNameSaic_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             String strexp = @"\^|\\|'|""";
-            if (CopEntInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEntInput.STAT[2]) == -1)
+            if (CopFrgInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopFrgInput.STAT[2]) == -1)
                 if (System.Text.RegularExpressions.Regex.IsMatch(((scTextBox)sender).Text.ToString(), @strexp))
                 {
                     System.Windows.Forms.MessageBox.Show("错误：\n输入的格式错误，含有已经被系统禁止的特殊字符; 请去掉或用全角状态输入相应的字符\n");
@@ -1872,7 +1872,7 @@ namespace Renlera.COP.UI
 
         private void tNameCgac_Enter(object sender, System.EventArgs e)
         {
-            if (CopEntInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEntInput.STAT[2]) == -1)
+            if (CopFrgInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopFrgInput.STAT[2]) == -1)
                 if (textBoxNAME_SAIC.Text.Trim().Length <= 15)
                     textBoxNAME_CGAC.Text = textBoxNAME_SAIC.Text.Trim();
                 else

@@ -70,14 +70,62 @@ namespace Renlera.Tests
 			Set(screen, "textBoxNAME_SAIC", "上海测试二有限公司");
 			((ListView)Ui.Find(inv, "lvInvList")).Items[1].Selected = true;
 			AddRow(inv, "lvUpdate", new string[] { "textBoxINV_FUND", "300" });
+			((ListView)Ui.Find(inv, "lvInvList")).Items[0].Selected = true;
+			inv.GetType().GetMethod("lvDelete").Invoke(inv, null);
 			Assert.Contains("暂存成功", Save(screen));
 			Ui.Answer(delegate { Ui.Open("Renlera.COP.UI.CopEntInput", new object[] { no, null }); });
 			Assert.Equal("上海测试二有限公司", Get(screen, "textBoxNAME_SAIC"));
-			Assert.Equal(400m, Db.Scalar("select INV_TOLTAL from PRE_B_CUS_BASE where PRE_SEQ_NO = @0", no));
-			Assert.Equal(230m, Db.Scalar("select ACT_FUND from PRE_B_CUS_BASE where PRE_SEQ_NO = @0", no));
+			Assert.Equal("乙公司", Db.Scalar("select group_concat(INV_CO) from PRE_B_CUS_INV where PRE_SEQ_NO = @0", no));
+			Assert.Equal("300.00/150.00", Db.Scalar("select concat(INV_TOLTAL, '/', ACT_FUND) from PRE_B_CUS_BASE where PRE_SEQ_NO = @0", no));
 
 			Ui.Answer(delegate { Ui.Press(screen, "删除"); }, DialogResult.Yes, DialogResult.OK);
 			Assert.Equal(0, Db.Count(no));
+		}
+
+		/// <summary>
+		/// 新增、填必填项、暂存，按号码经主窗口重新打开，显示所存的值；再删除
+		/// </summary>
+		private static void SaveAndReopen(string typName, string numberBox, string[] fields)
+		{
+			BaseUserControl screen = Ui.Open(typName, null);
+			for (int i = 0; i < fields.Length; i += 2)
+				Set(screen, fields[i], fields[i + 1]);
+			Assert.Contains("暂存成功", Save(screen));
+			Assert.Equal("[预录入表] 已暂存", screen.Title);
+			string no = Get(screen, numberBox);
+			Assert.Equal(18, no.Length);
+			Ui.Answer(delegate { Ui.Open(typName, null); });
+			Ui.Answer(delegate { Ui.Open(typName, new object[] { no, null }); });
+			Assert.Equal("[预录入表] 已暂存", screen.Title);
+			Assert.Equal(no, Get(screen, numberBox));
+			for (int i = 0; i < fields.Length; i += 2)
+				Assert.Equal(fields[i + 1], Get(screen, fields[i]));
+			Ui.Answer(delegate { Ui.Press(screen, "删除"); }, DialogResult.Yes, DialogResult.OK);
+			Assert.Equal(0, Db.Count(no));
+		}
+
+		[Fact]
+		public void DeclSavesAndReopens()
+		{
+			SaveAndReopen("Renlera.COP.UI.CopDeclInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxDECL_NAME", "王五", "textBoxTEL_CODE", "021-12345678", "textBoxREG_DATE", "20200102" });
+		}
+
+		[Fact]
+		public void FrgSavesAndReopens()
+		{
+			SaveAndReopen("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxNAME_SAIC", "外商测试公司", "textBoxADDRESS_SAIC", "上海市浦东新区" });
+		}
+
+		[Fact]
+		public void EmbSavesAndReopens()
+		{
+			SaveAndReopen("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "外高桥测试公司", "textBoxContact_Tel", "021-87654321" });
+		}
+
+		[Fact]
+		public void TmpSavesAndReopens()
+		{
+			SaveAndReopen("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "临时测试公司", "textBoxNote", "备注" });
 		}
 	}
 }
