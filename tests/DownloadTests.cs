@@ -1,0 +1,119 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Renlera.Common;
+using Renlera.Framework;
+using Renlera.REF;
+using Xunit;
+
+namespace Renlera.Tests
+{
+	public class DownloadTests : IDisposable
+	{
+		private Hashtable saved = Db.SetBroker(Db.BROKER);
+
+		public void Dispose()
+		{
+			Db.Restore(saved);
+		}
+
+		private static string Save(BaseUserControl screen)
+		{
+			return Down.Messages(delegate { Ui.Press(screen, "暂存"); });
+		}
+
+		private static string Box(Control screen, string name)
+		{
+			return Ui.Find(screen, name).Text;
+		}
+
+		[Fact]
+		public void EntChangeDownloadsSavesAsChangeAndRefusesSecond()
+		{
+			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopEntInputBg", null);
+			Assert.Equal("", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122240011"));
+			BaseUserControl editor = Down.Current();
+			Assert.Equal("Renlera.COP.UI.CopEntInput", editor.GetType().FullName);
+			Assert.Equal("[变更] 未暂存", editor.Title);
+			string cur = (string)Db.Scalar("select PRE_SEQ_NO from CUR_B_CUS_BASE where ENT_SEQ_NO = '000000000000100001'");
+			Assert.Contains("暂存成功", Save(editor));
+			string no = Box(editor, "textBoxPRE_SEQ_NO");
+			Assert.Equal("20/000000000000100001", Db.Scalar("select concat(E.OPER_TYPE, '/', A.ENT_SEQ_NO) from PRE_B_CUS_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and A.PRE_SEQ_NO = @0", no));
+
+			Assert.Equal("", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122240011"));
+			Assert.Equal(2, ((ListView)Ui.Find(bg, "scListView1")).Items.Count);
+			Ui.Answer(delegate { Ui.Open("Renlera.COP.UI.CopEntInput", new object[] { cur, "bg" }); });
+			Assert.Contains("此票数据正在变更，你无法变更！", Save(editor));
+		}
+
+		[Fact]
+		public void FrgChangeByUnifiedNumberThenStoredOpensReadOnly()
+		{
+			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopFrgInputBg", null);
+			Assert.Equal("", Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
+			Assert.Equal("000000000000200004", Box(bg, "tEntSeqNo"));
+			Assert.Equal("[变更] 未暂存", Down.Current().Title);
+			Assert.Equal("", Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
+			Assert.Equal("Renlera.COP.UI.CopFrgInput", Down.Current().GetType().FullName);
+			Assert.StartsWith("[入执法库] 海关审批通过", Down.Current().Title);
+		}
+
+		[Fact]
+		public void EmbChangeListsSeveralAndShowsServiceMessage()
+		{
+			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopEmbInputBg", null);
+			Assert.Contains("备案数据中没有该企业！", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122269999"));
+			Assert.Equal("", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122260033"));
+			Assert.Equal(3, ((ListView)Ui.Find(bg, "scListView1")).Items.Count);
+			string no = (string)Db.Scalar("select PRE_SEQ_NO from CUR_B_CUS_BASE where ENT_SEQ_NO = '000000000000300003'");
+			Assert.Contains("没有该类型企业的数据！", Down.Open(bg, ""));
+			Assert.Equal("", Down.Open(bg, no));
+			Assert.Equal("Renlera.COP.UI.CopEmbInput", Down.Current().GetType().FullName);
+			Assert.Equal("[变更] 未暂存", Down.Current().Title);
+		}
+
+		[Fact]
+		public void DeclChangeByDeclarantCardOpensChange()
+		{
+			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopDeclInputBg", null);
+			Assert.Equal("", Down.Lookup(bg, "rbDeclCo", "tDeclCo", "31220001"));
+			BaseUserControl editor = Down.Current();
+			Assert.Equal("Renlera.COP.UI.CopDeclInput", editor.GetType().FullName);
+			Assert.Equal("[变更] 未暂存", editor.Title);
+			Assert.Equal("000000000000500001", Box(editor, "textBoxOP_SEQ_NO"));
+			Assert.Equal("王芳", Box(editor, "textBoxDECL_NAME"));
+		}
+
+		/// <summary>
+		/// 下载服务对企业查询的应答
+		/// </summary>
+		private static string Reply(string cgac)
+		{
+			string token = "";
+			return RefClient.DealServlet("Cop", "Cop_CGAC_DownData", "OPER_TYPE=E&OPER_INFO=3122480001||0001&SAIC_NO=&CGAC_CO=" + cgac + "&SEQ_NO=", ref token);
+		}
+
+		[Fact]
+		public void DealDownDataStoresOneRecordOnceAndFlagsSeveral()
+		{
+			DataTable dt = (DataTable)Mapping.DealBiz("DealDownData", Reply("3122240011"), "0", Db.BROKER)[1];
+			Assert.Equal(1, dt.Rows.Count);
+			Assert.Equal("pre_seq_no", dt.Columns[0].ColumnName);
+			Assert.Equal("1", dt.Rows[0]["flag"]);
+			string no = (string)dt.Rows[0]["pre_seq_no"];
+			Assert.Equal("3122480001/000000000000100001/132200119", dt.Rows[0]["UNIT_CODE"] + "/" + dt.Rows[0]["ENT_SEQ_NO"] + "/" + dt.Rows[0]["SAIC_SYS_NO"]);
+			Assert.Equal("2005-03-15/500.00/0", Db.Scalar("select concat(REG_DATE, '/', RG_FUND, '/', CURE_ENT_FLAG) from CUR_B_CUS_BASE where PRE_SEQ_NO = @0", no));
+			Assert.Equal("东方资本（香港）有限公司/刘洋", Db.Scalar("select concat(I.INV_CO, '/', M.MANAG_NAME) from CUR_B_CUS_INV I, CUR_B_CUS_MAN M where I.PRE_SEQ_NO = @0 and M.PRE_SEQ_NO = @0 and I.ORDER_NO = 2 and M.ORDER_NO = 2", no));
+			Assert.Equal("030/Z/3122480001", Db.Scalar("select concat(BILL_TYPE, '/', DEAL_FLAG, '/', UNIT_CODE) from MESS_B_ENT_STAT where PRE_SEQ_NO = @0", no));
+
+			dt = (DataTable)Mapping.DealBiz("DealDownData", Reply("3122240011"), "0", Db.BROKER)[1];
+			Assert.Equal("3/" + no, dt.Rows[0]["flag"] + "/" + dt.Rows[0]["pre_seq_no"]);
+
+			dt = (DataTable)Mapping.DealBiz("DealDownData", Reply("3122260033"), "2", Db.BROKER)[1];
+			Assert.Equal(4, dt.Columns.IndexOf("flag"));
+			Assert.Equal("000000000000100003/9 000000000000200003/1 000000000000300003/9",
+				dt.Rows[0]["ENT_SEQ_NO"] + "/" + dt.Rows[0]["flag"] + " " + dt.Rows[1]["ENT_SEQ_NO"] + "/" + dt.Rows[1]["flag"] + " " + dt.Rows[2]["ENT_SEQ_NO"] + "/" + dt.Rows[2]["flag"]);
+		}
+	}
+}

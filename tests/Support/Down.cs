@@ -1,0 +1,55 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Renlera.Framework;
+
+namespace Renlera.Tests
+{
+	/// <summary>
+	/// 变更查找与下载界面：按条件查找，取主窗口当前显示的界面
+	/// </summary>
+	public class Down
+	{
+		/// <summary>
+		/// 选中 radio，在 box 中填入 text，按查找按钮；返回弹出的各消息“标题|正文”，以“;”相连
+		/// </summary>
+		public static string Lookup(BaseUserControl screen, string radio, string box, string text)
+		{
+			((RadioButton)Ui.Find(screen, radio)).PerformClick();
+			Ui.Find(screen, box).Text = text;
+			return Messages(delegate { ((Button)Ui.Find(screen, "btBgQuery")).PerformClick(); });
+		}
+
+		/// <summary>
+		/// 执行 action，返回其间弹出的各消息“标题|正文”，以“;”相连
+		/// </summary>
+		public static string Messages(MethodInvoker action)
+		{
+			return string.Join(";", (string[])Ui.Answer(action).ToArray(typeof(string)));
+		}
+
+		/// <summary>
+		/// 主窗口当前显示的界面
+		/// </summary>
+		public static BaseUserControl Current()
+		{
+			foreach (Control panel in Ui.Shell.Controls)
+				foreach (Control c in panel.Controls)
+					if (c is BaseUserControl)
+						return (BaseUserControl)c;
+			return null;
+		}
+
+		/// <summary>
+		/// 列表中第一列为 preSeqNo 的行选中并双击
+		/// </summary>
+		public static string Open(BaseUserControl screen, string preSeqNo)
+		{
+			ListView list = (ListView)Ui.Find(screen, "scListView1");
+			foreach (ListViewItem item in list.Items)
+				item.Selected = item.Text == preSeqNo;
+			MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			return Messages(delegate { doubleClick.Invoke(list, new object[] { EventArgs.Empty }); });
+		}
+	}
+}
