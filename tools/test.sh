@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 bash tools/setup.sh
-dotnet build CopEntInput.sln
+dotnet build CopEntInput.slnx
 if [ -z "$DISPLAY" ]; then
 	exec xvfb-run -a -s "-screen 0 1280x900x24" dotnet test tests --no-build
 else

@@ -28,8 +28,8 @@ namespace Renlera.Tests
 		public void Dispose()
 		{
 			Hashtable restore = new Hashtable();
-			restore["BGH_CODE"] = saved["BGH_CODE"];
-			foreach (DictionaryEntry de in saved) restore[de.Key] = de.Value;
+			foreach (string key in new string[] { "BGH_CODE", "BGH_NAME", "BGH_TEL", "BGH_DAY", "BGH_MOD" })
+				restore[key] = saved[key];
 			RegEdit.SetRegistry("COP", restore);
 			Ui.Shell.ApplySettings();
 		}
