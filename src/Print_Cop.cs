@@ -58,8 +58,7 @@ namespace Renlera.COP.UI
 
 		public Print_Cop()
 		{
-			// The registry defaults are loaded here. The data constructor does not chain to this
-			// one, so defaultValue there keeps its initial empty table.
+			// The registry defaults are loaded here; the data constructor chains to this one.
 			defaultValue = RegEdit.GetRegistry("COP");
 		}
 
@@ -141,7 +140,7 @@ namespace Renlera.COP.UI
 
 		#region "self mode"
 
-		public Print_Cop(String dataHead,String dataBody,String flag)
+		public Print_Cop(String dataHead,String dataBody,String flag) : this()
 		{
 			this.prnFlag = flag;
 

@@ -19,3 +19,19 @@ $SUDO mariadb -e "CREATE DATABASE IF NOT EXISTS cop CHARACTER SET utf8mb4; CREAT
 if [ -f db/schema.sql ]; then
 	mariadb -ucop -pcop cop < db/schema.sql
 fi
+# 打印：CUPS 与一台 PDF 打印机（预览与打印都要有效的打印机；PDF 印到 ~/PDF）
+for p in cups printer-driver-cups-pdf; do
+	if ! dpkg -s "$p" >/dev/null 2>&1; then
+		$SUDO apt-get update -qq
+		DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq --no-install-recommends cups printer-driver-cups-pdf >/dev/null
+		break
+	fi
+done
+if ! lpstat -r 2>/dev/null | grep -q "scheduler is running"; then
+	$SUDO service cups start >/dev/null 2>&1 || $SUDO cupsd
+	for i in $(seq 1 30); do lpstat -r 2>/dev/null | grep -q "scheduler is running" && break; sleep 1; done
+fi
+if ! lpstat -p PDF >/dev/null 2>&1; then
+	$SUDO lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+fi
+lpstat -d 2>/dev/null | grep -q ":" || $SUDO lpoptions -d PDF >/dev/null

@@ -1,10 +1,11 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Renlera.COP.UI.PRN
 {
 	/// <summary>
-	/// 报关员打印选择
+	/// 报关员打印选择：预览返回 Yes，打印返回 OK，取消返回 Cancel
 	/// </summary>
 	public class BrokerPrnUI : Form
 	{
@@ -12,15 +13,99 @@ namespace Renlera.COP.UI.PRN
 		public RadioButton radioButton2;
 		public RadioButton radioButton3;
 		public RadioButton radioButton4;
+		private Button btnPreview;
+		private Button btnPrint;
+		private Button btnCancel;
 
 		public BrokerPrnUI()
 		{
-			throw new NotImplementedException("BrokerPrnUI: delivered by the issue \"Printing\"");
+			InitializeComponent();
 		}
 
+		/// <summary>
+		/// radioFlag 每个字符对应一个选项，"0" 的选项不可选
+		/// </summary>
 		public BrokerPrnUI(string radioFlag)
 		{
-			throw new NotImplementedException("BrokerPrnUI: delivered by the issue \"Printing\"");
+			InitializeComponent();
+			RadioButton[] radios=new RadioButton[]{radioButton1,radioButton2,radioButton3,radioButton4};
+			for (int i=0;i<radioFlag.Length && i<radios.Length;i++)
+				radios[i].Enabled=radioFlag[i]!='0';
 		}
+
+		#region Windows 窗体设计器生成的代码
+		private void InitializeComponent()
+		{
+			this.radioButton1 = new RadioButton();
+			this.radioButton2 = new RadioButton();
+			this.radioButton3 = new RadioButton();
+			this.radioButton4 = new RadioButton();
+			this.btnPreview = new Button();
+			this.btnPrint = new Button();
+			this.btnCancel = new Button();
+			this.SuspendLayout();
+			// 
+			// radioButton1 .. radioButton4
+			// 
+			this.radioButton1.Checked = true;
+			this.radioButton1.Location = new Point(24, 16);
+			this.radioButton1.Name = "radioButton1";
+			this.radioButton1.Size = new Size(300, 24);
+			this.radioButton1.Text = "报关员报关协会会员注册申请表（手印）";
+			this.radioButton2.Location = new Point(24, 44);
+			this.radioButton2.Name = "radioButton2";
+			this.radioButton2.Size = new Size(300, 24);
+			this.radioButton2.Text = "报关员报关协会会员注册申请表（签名）";
+			this.radioButton3.Location = new Point(24, 72);
+			this.radioButton3.Name = "radioButton3";
+			this.radioButton3.Size = new Size(300, 24);
+			this.radioButton3.Text = "报关员回执";
+			this.radioButton4.Location = new Point(24, 100);
+			this.radioButton4.Name = "radioButton4";
+			this.radioButton4.Size = new Size(300, 24);
+			this.radioButton4.Text = "申领报关证";
+			// 
+			// btnPreview
+			// 
+			this.btnPreview.DialogResult = DialogResult.Yes;
+			this.btnPreview.Location = new Point(24, 144);
+			this.btnPreview.Name = "btnPreview";
+			this.btnPreview.Size = new Size(84, 26);
+			this.btnPreview.Text = "预览(&V)";
+			// 
+			// btnPrint
+			// 
+			this.btnPrint.DialogResult = DialogResult.OK;
+			this.btnPrint.Location = new Point(124, 144);
+			this.btnPrint.Name = "btnPrint";
+			this.btnPrint.Size = new Size(84, 26);
+			this.btnPrint.Text = "打印(&P)";
+			// 
+			// btnCancel
+			// 
+			this.btnCancel.DialogResult = DialogResult.Cancel;
+			this.btnCancel.Location = new Point(224, 144);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new Size(84, 26);
+			this.btnCancel.Text = "取消(&C)";
+			// 
+			// BrokerPrnUI
+			// 
+			this.AcceptButton = this.btnPreview;
+			this.CancelButton = this.btnCancel;
+			this.ClientSize = new Size(336, 188);
+			this.Controls.AddRange(new Control[] {
+				this.radioButton1, this.radioButton2, this.radioButton3, this.radioButton4,
+				this.btnPreview, this.btnPrint, this.btnCancel});
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "BrokerPrnUI";
+			this.ShowInTaskbar = false;
+			this.StartPosition = FormStartPosition.CenterScreen;
+			this.Text = "报关员打印";
+			this.ResumeLayout(false);
+		}
+		#endregion
 	}
 }

@@ -1140,12 +1140,11 @@ namespace Renlera.COP.UI.PRN
 							strArrA[0]=rtable.DefaultView[0]["BROKER_TYPE"].ToString();
 							strArrA[1]=rtable.DefaultView[0]["DEP_CODE_CHG"].ToString();
 							strArrA[2]=rtable.DefaultView[0]["REG_CO_CGAC"].ToString();
-							// REG_DATE is sliced as a packed yyyyMMdd string, e.g. "20120315"
-							// gives "2012", "03", "15"; any other text form or a value shorter
-							// than 8 characters throws ArgumentOutOfRangeException.
-							strArrA[3]=rtable.DefaultView[0]["REG_DATE"].ToString().Substring(0,4);
-							strArrA[4]=rtable.DefaultView[0]["REG_DATE"].ToString().Substring(4,2);
-							strArrA[5]=rtable.DefaultView[0]["REG_DATE"].ToString().Substring(6,2);
+							// REG_DATE (a date) is written as yyyyMMdd and sliced, e.g. "20120315"
+							// gives "2012", "03", "15".
+							strArrA[3]=this.getYYYYMMDD((DateTime)rtable.DefaultView[0]["REG_DATE"]).Substring(0,4);
+							strArrA[4]=this.getYYYYMMDD((DateTime)rtable.DefaultView[0]["REG_DATE"]).Substring(4,2);
+							strArrA[5]=this.getYYYYMMDD((DateTime)rtable.DefaultView[0]["REG_DATE"]).Substring(6,2);
 							strArrA[6]="";
 							strArrA[7]=System.DateTime.Now.Date.Year.ToString();
 							strArrA[8]=System.DateTime.Now.Date.Month.ToString();
@@ -1190,9 +1189,9 @@ namespace Renlera.COP.UI.PRN
 							strArrA[0]=rtable.DefaultView[0]["BROKER_TYPE"].ToString();
 							strArrA[1]=rtable.DefaultView[0]["DEP_CODE_CHG"].ToString();
 							strArrA[2]=rtable.DefaultView[0]["REG_CO_CGAC"].ToString();
-							strArrA[3]=rtable.DefaultView[0]["REG_DATE"].ToString().Substring(0,4);
-							strArrA[4]=rtable.DefaultView[0]["REG_DATE"].ToString().Substring(4,2);
-							strArrA[5]=rtable.DefaultView[0]["REG_DATE"].ToString().Substring(6,2);
+							strArrA[3]=this.getYYYYMMDD((DateTime)rtable.DefaultView[0]["REG_DATE"]).Substring(0,4);
+							strArrA[4]=this.getYYYYMMDD((DateTime)rtable.DefaultView[0]["REG_DATE"]).Substring(4,2);
+							strArrA[5]=this.getYYYYMMDD((DateTime)rtable.DefaultView[0]["REG_DATE"]).Substring(6,2);
 							strArrA[6]="";
 							strArrA[7]=System.DateTime.Now.Date.Year.ToString();
 							strArrA[8]=System.DateTime.Now.Date.Month.ToString();

@@ -3,6 +3,8 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
@@ -125,9 +127,35 @@ namespace CrystalDecisions.CrystalReports.Engine
 			get { return reportDefinition; }
 		}
 
+		/// <summary>
+		/// 在默认打印机上印出各节已填的文本（一页；startPageN、endPageN 为 0 即全部）
+		/// </summary>
 		public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
 		{
-			throw new NotImplementedException("ReportDocument.PrintToPrinter: delivered by the issue \"Printing\"");
+			PrintDocument doc = new PrintDocument();
+			doc.DocumentName = ResourceName;
+			doc.PrinterSettings.Copies = (short)nCopies;
+			doc.PrinterSettings.Collate = collated;
+			doc.PrintPage += new PrintPageEventHandler(PrintTexts);
+			doc.Print();
+		}
+
+		private void PrintTexts(object sender, PrintPageEventArgs e)
+		{
+			Font font = new Font("宋体", 12);
+			float y = e.MarginBounds.Top;
+			e.Graphics.DrawString(ResourceName, new Font("黑体", 16), Brushes.Black, e.MarginBounds.Left, y);
+			y += 40;
+			foreach (Section section in ReportDefinition.Sections)
+				foreach (ReportObject o in section.ReportObjects)
+				{
+					TextObject t = o as TextObject;
+					if (t == null) continue;
+					string line = t.Name + "：" + t.Text;
+					e.Graphics.DrawString(line, font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, e.MarginBounds.Bottom - y));
+					y += e.Graphics.MeasureString(line, font, e.MarginBounds.Width).Height + 8;
+				}
+			e.HasMorePages = false;
 		}
 	}
 
