@@ -59,21 +59,24 @@ namespace Renlera.Tests
 			Assert.NotEqual(Png(reg.Pages[0]), Png(Print(ent, APPROVED, 1, "").Pages[0]));
 
 			Hashtable saved = RegEdit.GetRegistry("COP");
+			Hashtable mode = new Hashtable();
 			try
 			{
+				mode["BGH_MOD"] = "广州模式";
+				RegEdit.SetRegistry("COP", mode);
 				Prn app = Print(ent, APPROVED, 4, "");
 				Assert.Equal("OnPrintPageAgentApp", app.Handler);
 				Assert.Equal(new string[] { "广州", "2012", "03", "15" }, new string[] { app.Data[1], app.Data[3], app.Data[4], app.Data[5] });
-				Hashtable bj = (Hashtable)saved.Clone();
-				bj["BGH_MOD"] = "北京模式";
-				RegEdit.SetRegistry("COP", bj);
+				mode["BGH_MOD"] = "北京模式";
+				RegEdit.SetRegistry("COP", mode);
 				app = Print(ent, APPROVED, 4, "");
 				Assert.Equal("OnPrintPageAgentAppBJ", app.Handler);
 				Assert.Single(app.Pages);
 			}
 			finally
 			{
-				RegEdit.SetRegistry("COP", saved);
+				mode["BGH_MOD"] = saved["BGH_MOD"];
+				RegEdit.SetRegistry("COP", mode);
 			}
 		}
 
