@@ -109,7 +109,7 @@ namespace Renlera.Common.Data
 		}
 
 		/// <summary>
-		/// 代码转名称，查不到时返回代码本身
+		/// 代码转名称，查不到时返回空串
 		/// </summary>
 		public string Code2Value(CodeLists codeList, string code)
 		{
@@ -123,9 +123,8 @@ namespace Renlera.Common.Data
 
 		private static string Code2Value(Hashtable codes, string code)
 		{
-			if (code == null) return "";
-			object name = codes[code];
-			return name == null ? code : name.ToString();
+			object name = code == null ? null : codes[code];
+			return name == null ? "" : name.ToString();
 		}
 	}
 }
