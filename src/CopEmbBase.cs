@@ -545,7 +545,7 @@ namespace Renlera.COP.UI
 		{
 			// Uses the same status gate as the name check. Outside those statuses, entering the
 			// field overwrites the registration date with the current time.
-			if(CopEmbInput.STAT[2] == null ||"0,1,2,L,G".IndexOf(CopEmbInput.STAT[2]) == -1)
+			if(CopEmbInput.STAT[2] == null || CopEmbInput.STAT[2] == "" ||"0,1,2,L,G".IndexOf(CopEmbInput.STAT[2]) == -1)
 				textBoxReg_Date.Value = DateTime.Now.ToString();
 		}
 
@@ -635,7 +635,7 @@ namespace Renlera.COP.UI
 			string pattern="\\^|\\\\|'|\"";
 			// IndexOf is a substring search on the literal "0,1,2,L,G". Any status that occurs
 			// inside it skips the check, not only the five listed codes.
-			if(CopEmbInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEmbInput.STAT[2]) == -1)
+			if(CopEmbInput.STAT[2] == null || CopEmbInput.STAT[2] == "" || "0,1,2,L,G".IndexOf(CopEmbInput.STAT[2]) == -1)
 				if (Regex.IsMatch(((scTextBox)sender).Text.ToString(),pattern))
 				{
 					MessageBox.Show("错误：\n输入的格式错误，含有已经被系统禁止的特殊字符; 请去掉或用全角状态输入相应的字符\n");

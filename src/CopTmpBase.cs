@@ -573,9 +573,9 @@ namespace Renlera.COP.UI
 		private void getCurrDate(object sender,System.EventArgs e)
 		{
 			// The registration date is overwritten with the current time on entry only when
-			// STAT[2] is null or not one of the codes 0, 1, 2, L or G; for those codes the stored
+			// STAT[2] is null, empty or not one of the codes 0, 1, 2, L or G; for those codes the stored
 			// date is kept.
-			if (CopTmpInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopTmpInput.STAT[2]) == -1) 
+			if (CopTmpInput.STAT[2] == null || CopTmpInput.STAT[2] == "" || "0,1,2,L,G".IndexOf(CopTmpInput.STAT[2]) == -1) 
 				this.textBoxReg_Date.Value = DateTime.Now.ToString();
 		}
 

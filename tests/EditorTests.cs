@@ -18,6 +18,16 @@ namespace Renlera.Tests
 			Db.Restore(saved);
 		}
 
+		/// <summary>
+		/// 经主窗口打开界面，其间的消息框都以确定关闭
+		/// </summary>
+		private static BaseUserControl Open(string typName, object[] parameter)
+		{
+			BaseUserControl screen = null;
+			Ui.Answer(delegate { screen = Ui.Open(typName, parameter); });
+			return screen;
+		}
+
 		private static void Set(Control screen, string name, string text)
 		{
 			Ui.Find(screen, name).Text = text;
@@ -46,7 +56,7 @@ namespace Renlera.Tests
 		[Fact]
 		public void EntSavesReopensChangesAndDeletes()
 		{
-			BaseUserControl screen = Ui.Open("Renlera.COP.UI.CopEntInput", null);
+			BaseUserControl screen = Open("Renlera.COP.UI.CopEntInput", null);
 			Set(screen, "textBoxNAME_SAIC", "上海测试有限公司");
 			Set(screen, "textBoxRG_FUND", "500");
 			Control inv = Ui.Find(screen, "copEntInv");
@@ -60,7 +70,7 @@ namespace Renlera.Tests
 			Assert.Equal(18, no.Length);
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 
-			Ui.Answer(delegate { Ui.Open("Renlera.COP.UI.CopEntInput", new object[] { no, null }); });
+			Open("Renlera.COP.UI.CopEntInput", new object[] { no, null });
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 			Assert.Equal("上海测试有限公司", Get(screen, "textBoxNAME_SAIC"));
 			Assert.Equal("500.00", Get(screen, "textBoxRG_FUND"));
@@ -73,7 +83,7 @@ namespace Renlera.Tests
 			((ListView)Ui.Find(inv, "lvInvList")).Items[0].Selected = true;
 			inv.GetType().GetMethod("lvDelete").Invoke(inv, null);
 			Assert.Contains("暂存成功", Save(screen));
-			Ui.Answer(delegate { Ui.Open("Renlera.COP.UI.CopEntInput", new object[] { no, null }); });
+			Open("Renlera.COP.UI.CopEntInput", new object[] { no, null });
 			Assert.Equal("上海测试二有限公司", Get(screen, "textBoxNAME_SAIC"));
 			Assert.Equal("乙公司", Db.Scalar("select group_concat(INV_CO) from PRE_B_CUS_INV where PRE_SEQ_NO = @0", no));
 			Assert.Equal("300.00/150.00", Db.Scalar("select concat(INV_TOLTAL, '/', ACT_FUND) from PRE_B_CUS_BASE where PRE_SEQ_NO = @0", no));
@@ -87,15 +97,15 @@ namespace Renlera.Tests
 		/// </summary>
 		private static void SaveAndReopen(string typName, string numberBox, string[] fields)
 		{
-			BaseUserControl screen = Ui.Open(typName, null);
+			BaseUserControl screen = Open(typName, null);
 			for (int i = 0; i < fields.Length; i += 2)
 				Set(screen, fields[i], fields[i + 1]);
 			Assert.Contains("暂存成功", Save(screen));
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 			string no = Get(screen, numberBox);
 			Assert.Equal(18, no.Length);
-			Ui.Answer(delegate { Ui.Open(typName, null); });
-			Ui.Answer(delegate { Ui.Open(typName, new object[] { no, null }); });
+			Open(typName, null);
+			Open(typName, new object[] { no, null });
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 			Assert.Equal(no, Get(screen, numberBox));
 			for (int i = 0; i < fields.Length; i += 2)

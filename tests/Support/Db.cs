@@ -10,7 +10,10 @@ namespace Renlera.Tests
 	/// </summary>
 	public class Db
 	{
-		public const string BROKER = "9999999999";
+		/// <summary>
+		/// 测试用报关行代码：每个测试进程各用一个，以免同时运行的测试互相清除
+		/// </summary>
+		public static readonly string BROKER = "99" + System.Diagnostics.Process.GetCurrentProcess().Id.ToString().PadLeft(8, '0');
 
 		/// <summary>
 		/// 执行 SQL（参数依次为 @0, @1, ...），返回第一行第一列（无行时 null）
