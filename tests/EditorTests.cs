@@ -1,9 +1,5 @@
 using System;
-using System.Collections;
 using System.Windows.Forms;
-using Renlera.Common;
-using Renlera.Common.SmartControl;
-using Renlera.COP;
 using Renlera.Framework;
 using Xunit;
 
@@ -11,11 +7,12 @@ namespace Renlera.Tests
 {
 	public class EditorTests : IDisposable
 	{
-		private Hashtable saved = Db.SetBroker(Db.BROKER);
+		private Broker broker = new Broker(Db.BROKER);
 
 		public void Dispose()
 		{
-			Db.Restore(saved);
+			broker.Dispose();
+			Db.Clean();
 		}
 
 		/// <summary>

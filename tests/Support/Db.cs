@@ -1,12 +1,10 @@
 using System;
-using System.Collections;
 using MySqlConnector;
-using Renlera.Common;
 
 namespace Renlera.Tests
 {
 	/// <summary>
-	/// 测试用数据库与报关行设置：查数、清除测试写入的单据、临时设置报关行代码
+	/// 测试用数据库：查数、清除测试写入的单据
 	/// </summary>
 	public class Db
 	{
@@ -50,28 +48,6 @@ namespace Renlera.Tests
 			foreach (string t in new string[] { "PRE_B_CUS_BASE", "PRE_B_CUS_INV", "PRE_B_CUS_MAN", "PRE_B_DECL_BASE", "CUR_B_CUS_BASE", "CUR_B_CUS_INV", "CUR_B_CUS_MAN", "CUR_B_DECL_BASE", "MESS_B_ENT_STAT", "MQ_B_SEND", "B_ENT_SIGN" })
 				Scalar("delete from " + t + " where PRE_SEQ_NO like @0", "%" + BROKER + "%");
 			Scalar("delete from COP_SEQ_NO where BGH_CODE = @0", BROKER);
-		}
-
-		/// <summary>
-		/// 设置报关行代码为测试代码（code 为 null 时不设），返回原设置供 Restore
-		/// </summary>
-		public static Hashtable SetBroker(string code)
-		{
-			Hashtable saved = RegEdit.GetRegistry("COP");
-			Hashtable values = new Hashtable();
-			values["BGH_CODE"] = code;
-			RegEdit.SetRegistry("COP", values);
-			Ui.Shell.ApplySettings();
-			return saved;
-		}
-
-		public static void Restore(Hashtable saved)
-		{
-			Hashtable values = new Hashtable();
-			values["BGH_CODE"] = saved["BGH_CODE"];
-			RegEdit.SetRegistry("COP", values);
-			Ui.Shell.ApplySettings();
-			Clean();
 		}
 	}
 }
