@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Renlera.Common;
@@ -11,11 +10,12 @@ namespace Renlera.Tests
 {
 	public class DownloadTests : IDisposable
 	{
-		private Hashtable saved = Db.SetBroker(Db.BROKER);
+		private Broker broker = new Broker(Db.BROKER);
 
 		public void Dispose()
 		{
-			Db.Restore(saved);
+			broker.Dispose();
+			Db.Clean();
 		}
 
 		private static string Save(BaseUserControl screen)
