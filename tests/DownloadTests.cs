@@ -12,6 +12,11 @@ namespace Renlera.Tests
 	{
 		private Broker broker = new Broker(Db.BROKER);
 
+		public DownloadTests()
+		{
+			Down.Forget("000000000000100001,000000000000100003,000000000000200003,000000000000300003,000000000000200004,000000000000500001,000000000000500002");
+		}
+
 		public void Dispose()
 		{
 			broker.Dispose();

@@ -11,6 +11,18 @@ namespace Renlera.Tests
 	public class Down
 	{
 		/// <summary>
+		/// 删去库中已存的这些统一编号（逗号相隔）的下载记录与变更记录，使测试从未下载开始
+		/// </summary>
+		public static void Forget(string seqNos)
+		{
+			object numbers = Db.Scalar("select group_concat(PRE_SEQ_NO) from (select PRE_SEQ_NO from CUR_B_CUS_BASE where find_in_set(ENT_SEQ_NO, @0) union select PRE_SEQ_NO from PRE_B_CUS_BASE where find_in_set(ENT_SEQ_NO, @0)"
+				+ " union select PRE_SEQ_NO from CUR_B_DECL_BASE where find_in_set(OP_SEQ_NO, @0) union select PRE_SEQ_NO from PRE_B_DECL_BASE where find_in_set(OP_SEQ_NO, @0)) T", seqNos);
+			if (numbers == null) return;
+			foreach (string t in new string[] { "PRE_B_CUS_BASE", "PRE_B_CUS_INV", "PRE_B_CUS_MAN", "PRE_B_DECL_BASE", "CUR_B_CUS_BASE", "CUR_B_CUS_INV", "CUR_B_CUS_MAN", "CUR_B_DECL_BASE", "MESS_B_ENT_STAT", "MQ_B_SEND", "B_ENT_SIGN" })
+				Db.Scalar("delete from " + t + " where find_in_set(PRE_SEQ_NO, @0)", numbers);
+		}
+
+		/// <summary>
 		/// 选中 radio，在 box 中填入 text，按查找按钮；返回弹出的各消息“标题|正文”，以“;”相连
 		/// </summary>
 		public static string Lookup(BaseUserControl screen, string radio, string box, string text)
