@@ -48,6 +48,8 @@ namespace Renlera.COP.UI.QRY
 		string tabName="";  //表名
 		string stat="";     //状态表达式
 		string strSql="";   //查询表达式
+		protected string billType="031";   //单证类型
+		protected string inputTypName="Renlera.COP.UI.CopFrgInput";   //双击打开的录入界面
 		/// <summary>
 		/// 必需的设计器变量。
 		/// </summary>
@@ -461,37 +463,37 @@ namespace Renlera.COP.UI.QRY
 			{
 				tabName = " PRE_B_CUS_BASE A ,PRE_B_CUS_BASE B ,MESS_B_ENT_STAT E,MQ_B_SEND F";
 				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO and A.PRE_SEQ_NO=B.PRE_SEQ_NO and E.PRE_SEQ_NO=F.PRE_SEQ_NO(+) " +
-					"and E.BILL_TYPE='031' and F.FLAG is null";
+					"and E.BILL_TYPE='"+billType+"' and F.FLAG is null";
 			}
 			if (radioButton2.Checked)
 			{
 				tabName = "PRE_B_CUS_BASE A ,PRE_B_CUS_BASE B ,MESS_B_ENT_STAT E,MQ_B_SEND F";
 				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO and A.PRE_SEQ_NO=B.PRE_SEQ_NO and E.PRE_SEQ_NO=F.PRE_SEQ_NO(+) " +
-					"and E.BILL_TYPE='031' and F.FLAG ='0' " +
+					"and E.BILL_TYPE='"+billType+"' and F.FLAG ='0' " +
 					" and F.STAT='0'";
 			}
 			if (radioButton3.Checked)
 			{
 				tabName = "PRE_B_CUS_BASE A ,PRE_B_CUS_BASE B ,MESS_B_ENT_STAT E,MQ_B_SEND F";
 				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO and A.PRE_SEQ_NO=B.PRE_SEQ_NO and E.PRE_SEQ_NO=F.PRE_SEQ_NO(+) " +
-					"and E.BILL_TYPE='031' and F.FLAG ='0' " +
+					"and E.BILL_TYPE='"+billType+"' and F.FLAG ='0' " +
 					" and F.STAT in ('1','2','3','4','L','E')";
 			}
 			if (radioButton4.Checked)
 			{
 				tabName = "PRE_B_CUS_BASE A ,PRE_B_CUS_BASE B ,MESS_B_ENT_STAT E";
-				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO and A.PRE_SEQ_NO=B.PRE_SEQ_NO and E.BILL_TYPE='031' and E.DEAL_FLAG='T'";
+				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO and A.PRE_SEQ_NO=B.PRE_SEQ_NO and E.BILL_TYPE='"+billType+"' and E.DEAL_FLAG='T'";
 			}
 			if (radioButton5.Checked)
 			{
 				tabName = "CUR_B_CUS_BASE A ,CUR_B_CUS_BASE B ,MESS_B_ENT_STAT E";
-				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO and A.PRE_SEQ_NO=B.PRE_SEQ_NO and E.BILL_TYPE='031' and E.DEAL_FLAG='Z'";
+				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO and A.PRE_SEQ_NO=B.PRE_SEQ_NO and E.BILL_TYPE='"+billType+"' and E.DEAL_FLAG='Z'";
 			
 			}
 			if (radioButton6.Checked)
 			{
 				tabName = "PRE_B_CUS_BASE A ,CUR_B_CUS_BASE B ,MESS_B_ENT_STAT E";
-				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO(+) and E.PRE_SEQ_NO=B.PRE_SEQ_NO(+) and E.BILL_TYPE='031'";			
+				stat = "E.PRE_SEQ_NO=A.PRE_SEQ_NO(+) and E.PRE_SEQ_NO=B.PRE_SEQ_NO(+) and E.BILL_TYPE='"+billType+"'";			
 			}
 		}
 
@@ -589,7 +591,7 @@ namespace Renlera.COP.UI.QRY
 
 			Renlera.Framework.BaseCommonControl.LoadControlEventArgs evnt = new Renlera.Framework.BaseCommonControl.LoadControlEventArgs();
 			evnt.AsmName = "CopEntInput";
-			evnt.TypName = "Renlera.COP.UI.CopFrgInput";
+			evnt.TypName = inputTypName;
 			evnt.Parameter = new object[2];
 			((object[])evnt.Parameter)[0] = preSeqNo;
 			((object[])evnt.Parameter)[1] = null;
