@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using Renlera.Common.Data;
+using Renlera.Framework;
 using Xunit;
 
 namespace Renlera.Tests
@@ -26,6 +28,73 @@ namespace Renlera.Tests
 		public void RewritesOuterJoinMarksOfEachShape(string oracle, string expected)
 		{
 			Assert.Equal(expected, OuterJoin.Rewrite(oracle));
+		}
+
+		// 各查询界面：一个状态加一个条件，只列出登录单位的相应单据；双击在录入界面打开
+		[Fact]
+		public void EntQueryAllDataMatchesQuotedNameInEitherCopy()
+		{
+			Check("030", "Renlera.COP.UI.QRY.CopEntQryCom", "全部数据", "企业名称", "包含", "O'Brien", "04", null);
+		}
+
+		[Fact]
+		public void FrgQueryDeclaredByNumber()
+		{
+			Check("031", "Renlera.COP.UI.QRY.CopFrgQry", "预录入已申报", "预录入号", "等于", Records.Number("031", 1), "1", "Renlera.COP.UI.CopFrgInput|已申报发送中");
+		}
+
+		[Fact]
+		public void EmbQueryApprovedByNameStart()
+		{
+			Check("032", "Renlera.COP.UI.QRY.CopEmbQry", "审核已通过", "企业名称", "以...开头", "测试", "4", "Renlera.COP.UI.CopEmbInput|海关审批通过");
+		}
+
+		[Fact]
+		public void TmpQueryDraftsByNameEnd()
+		{
+			Check("034", "Renlera.COP.UI.QRY.CopTmpQry", "预录入未申报", "企业名称", "以...结尾", "草稿", "0", "Renlera.COP.UI.CopTmpInput|已暂存");
+		}
+
+		[Fact]
+		public void BrokerQueryReturnedByName()
+		{
+			Check("120", "Renlera.COP.UI.QRY.CopBrokerQry", "驳回未通过", "姓名", "包含", "退", "3", "Renlera.COP.UI.CopDeclInput|驳回退单");
+		}
+
+		[Fact]
+		public void EmptyConditionIsRefused()
+		{
+			BaseUserControl screen = Ui.Open("Renlera.COP.UI.QRY.CopEmbQry", null);
+			Ui.Find(screen, "textBox1").Text = "";
+			ArrayList seen = Ui.Answer(delegate { ((System.Windows.Forms.Button)Ui.Find(screen, "Btaddcon")).PerformClick(); });
+			Assert.Equal("|输入条件不能为空", seen[0]);
+			Assert.Equal(0, ((System.Windows.Forms.ListBox)Ui.Find(screen, "listBox1")).Items.Count);
+		}
+
+		/// <summary>
+		/// 存一套单据，查询，结果应恰为 expected 所列各票（NAMES 的下标）；editor 为“录入界面类型|标题片段”时双击打开它
+		/// </summary>
+		private static void Check(string billType, string typName, string status, string field, string op, string value, string expected, string editor)
+		{
+			Hashtable saved = Db.SetBroker(Db.BROKER);
+			try
+			{
+				BaseUserControl screen = Ui.Open(typName, null);
+				Records.Seed(billType, screen.Cop_Code);
+				ArrayList numbers = new ArrayList();
+				foreach (char i in expected)
+					numbers.Add(Records.Number(billType, i - '0'));
+				Assert.Equal(numbers.ToArray(), Records.Query(screen, status, field, op, value).ToArray());
+				if (editor == null) return;
+				BaseUserControl opened = Records.Open(screen);
+				Assert.Equal(editor.Split('|')[0], opened.GetType().FullName);
+				Assert.Contains(editor.Split('|')[1], opened.Title);
+			}
+			finally
+			{
+				Records.Clean();
+				Db.Restore(saved);
+			}
 		}
 	}
 }
