@@ -76,24 +76,25 @@ namespace Renlera.Tests
 		/// </summary>
 		private static void Check(string billType, string typName, string status, string field, string op, string value, string expected, string editor)
 		{
-			Hashtable saved = Db.SetBroker(Db.BROKER);
-			try
+			using (new Broker(Db.BROKER))
 			{
-				BaseUserControl screen = Ui.Open(typName, null);
-				Records.Seed(billType, screen.Cop_Code);
-				ArrayList numbers = new ArrayList();
-				foreach (char i in expected)
-					numbers.Add(Records.Number(billType, i - '0'));
-				Assert.Equal(numbers.ToArray(), Records.Query(screen, status, field, op, value).ToArray());
-				if (editor == null) return;
-				BaseUserControl opened = Records.Open(screen);
-				Assert.Equal(editor.Split('|')[0], opened.GetType().FullName);
-				Assert.Contains(editor.Split('|')[1], opened.Title);
-			}
-			finally
-			{
-				Records.Clean();
-				Db.Restore(saved);
+				try
+				{
+					BaseUserControl screen = Ui.Open(typName, null);
+					Records.Seed(billType, screen.Cop_Code);
+					ArrayList numbers = new ArrayList();
+					foreach (char i in expected)
+						numbers.Add(Records.Number(billType, i - '0'));
+					Assert.Equal(numbers.ToArray(), Records.Query(screen, status, field, op, value).ToArray());
+					if (editor == null) return;
+					BaseUserControl opened = Records.Open(screen);
+					Assert.Equal(editor.Split('|')[0], opened.GetType().FullName);
+					Assert.Contains(editor.Split('|')[1], opened.Title);
+				}
+				finally
+				{
+					Records.Clean();
+				}
 			}
 		}
 	}

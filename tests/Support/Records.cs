@@ -12,11 +12,12 @@ namespace Renlera.Tests
 {
 	/// <summary>
 	/// 查询测试的单据与查询界面的操作。单据按单证类型各存一套：暂存经 Save（申报时连同发送队列行），
-	/// 退单与审核通过按海关一方的写法改库；另有一票属于其他单位。预录入号都以 QRY 开头。
+	/// 退单与审核通过按海关一方的写法改库；另有一票属于其他单位。预录入号以 PREFIX 开头（每个测试进程各用一个）。
 	/// </summary>
 	public class Records
 	{
 		public const string OTHER_UNIT = "1111111111";
+		public static readonly string PREFIX = "QRY" + Db.BROKER.Substring(2);
 		public static readonly string[] NAMES = new string[] { "测试O'Brien草稿", "测试申报", "测试回执", "测试退单", "测试O'Brien通过", "测试O'Brien他单位" };
 
 		/// <summary>
@@ -24,7 +25,7 @@ namespace Renlera.Tests
 		/// </summary>
 		public static string Number(string billType, int i)
 		{
-			return "QRY" + billType + "00000" + i;
+			return PREFIX + billType + i;
 		}
 
 		/// <summary>
@@ -62,11 +63,11 @@ namespace Renlera.Tests
 		public static void Clean()
 		{
 			foreach (string t in new string[] { "PRE_B_CUS_BASE", "CUR_B_CUS_BASE", "PRE_B_DECL_BASE", "CUR_B_DECL_BASE", "MESS_B_ENT_STAT", "MQ_B_SEND" })
-				Db.Scalar("delete from " + t + " where PRE_SEQ_NO like 'QRY%'");
+				Db.Scalar("delete from " + t + " where PRE_SEQ_NO like @0", PREFIX + "%");
 		}
 
 		/// <summary>
-		/// 在查询界面选状态，添加一个条件，开始查找；返回列出的本测试单据（QRY 开头）的预录入号
+		/// 在查询界面选状态，添加一个条件，开始查找；返回列出的本测试单据（PREFIX 开头）的预录入号
 		/// </summary>
 		public static ArrayList Query(BaseUserControl screen, string status, string field, string op, string value)
 		{
@@ -82,7 +83,7 @@ namespace Renlera.Tests
 			Ui.Answer(delegate { ((Button)Ui.Find(screen, "Btbgnqry")).PerformClick(); });
 			ArrayList numbers = new ArrayList();
 			foreach (ListViewItem item in ((ListView)Ui.Find(screen, "listViewTh1")).Items)
-				if (item.Text.StartsWith("QRY")) numbers.Add(item.Text);
+				if (item.Text.StartsWith(PREFIX)) numbers.Add(item.Text);
 			return numbers;
 		}
 
