@@ -613,7 +613,7 @@ namespace Renlera.COP.UI
 			{
 				DataRow drLic = entEntity.copSign.NewRow();
 				drLic["PRE_SEQ_NO"]  = entEntity.copEntBase.DefaultView[0]["PRE_SEQ_NO"].ToString();
-				drLic["SEQ_NO"]  = entEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
+				drLic["ENT_SEQ_NO"]  = entEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
 				drLic["FORM_TYPE"]    = "032";
 				drLic["DECL_TYPE"]    = STAT[0];
 				drLic["SIGN_DATE"] = System.DateTime.Now;

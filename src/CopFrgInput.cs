@@ -548,7 +548,7 @@ namespace Renlera.COP.UI
             {
                 DataRow newRow = this.frgEntity.copSign.NewRow();
                 newRow["PRE_SEQ_NO"] = this.frgEntity.copEntBase.DefaultView[0]["PRE_SEQ_NO"].ToString();
-                newRow["SEQ_NO"] = this.frgEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
+                newRow["ENT_SEQ_NO"] = this.frgEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
                 newRow["FORM_TYPE"] = "031";
                 newRow["DECL_TYPE"] = STAT[0];
                 newRow["SIGN_DATE"] = System.DateTime.Now;

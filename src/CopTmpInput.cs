@@ -562,7 +562,7 @@ namespace Renlera.COP.UI
 			{
 				DataRow theRow = entEntity.copSign.NewRow();
 				theRow["PRE_SEQ_NO"] = entEntity.copEntBase.DefaultView[0]["PRE_SEQ_NO"].ToString();
-				theRow["SEQ_NO"] = entEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
+				theRow["ENT_SEQ_NO"] = entEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
 				theRow["FORM_TYPE"] = "034";
 				theRow["DECL_TYPE"] = STAT[0];
 				// In this branch SIGN_DATE is the time of signing, not the time of saving.
@@ -578,7 +578,6 @@ namespace Renlera.COP.UI
 			else
 			{
 				entEntity.copSign.DefaultView[0]["PRE_SEQ_NO"] = entEntity.copEntBase.DefaultView[0]["PRE_SEQ_NO"].ToString();
-				// This branch writes ENT_SEQ_NO, while the new-row branch writes SEQ_NO.
 				entEntity.copSign.DefaultView[0]["ENT_SEQ_NO"] = entEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
 				entEntity.copSign.DefaultView[0]["FORM_TYPE"] = "034";
 				entEntity.copSign.DefaultView[0]["DECL_TYPE"] = STAT[0];
