@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Windows.Forms;
 using Renlera.Framework;
 using Xunit;
@@ -8,11 +7,12 @@ namespace Renlera.Tests
 {
 	public class DeclareTests : IDisposable
 	{
-		private Hashtable saved = Db.SetBroker(Db.BROKER);
+		private Broker broker = new Broker(Db.BROKER);
 
 		public void Dispose()
 		{
-			Db.Restore(saved);
+			broker.Dispose();
+			Db.Clean();
 		}
 
 		private static string Declare(BaseUserControl screen, DialogResult keyAnswer)
