@@ -90,6 +90,22 @@ namespace Renlera.Tests
 			Assert.Equal("王芳", Box(editor, "textBoxDECL_NAME"));
 		}
 
+		[Fact]
+		public void DeclarantDownloadSignsWithTheKeyAndOpensChange()
+		{
+			BaseUserControl screen = Ui.Open("Renlera.COP.UI.CopQPDclDown", null);
+			Assert.Equal("", Down.Lookup(screen, "rbDeclZgCo", "tDeclZgCo", "100001"));
+			Assert.Equal("Renlera.COP.UI.CopDeclInput", Down.Current().GetType().FullName);
+			Assert.Equal("[变更] 未暂存", Down.Current().Title);
+
+			Declaring.WithoutKey(delegate
+			{
+				screen = Ui.Open("Renlera.COP.UI.CopQPDclDown", null);
+				Assert.Contains("未插IKEY", Down.Lookup(screen, "rbDeclCo", "tDeclCo", "31220002"));
+			});
+			Assert.Null(Db.Scalar("select PRE_SEQ_NO from CUR_B_DECL_BASE where OP_SEQ_NO = '000000000000500002'"));
+		}
+
 		/// <summary>
 		/// 下载服务对企业查询的应答
 		/// </summary>

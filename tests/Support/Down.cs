@@ -11,6 +11,15 @@ namespace Renlera.Tests
 	public class Down
 	{
 		/// <summary>
+		/// 在 Mono 的测试宿主中，HttpUtility 初次取编码器时读 Web 配置，此后 ConfigurationManager 读不到本程序的配置
+		/// （独立运行的程序不受影响）；先指定编码器。CopQPDclDown 以 HttpUtility.UrlEncode 编码签名
+		/// </summary>
+		static Down()
+		{
+			System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+		}
+
+		/// <summary>
 		/// 删去库中已存的这些统一编号（逗号相隔）的下载记录与变更记录，使测试从未下载开始
 		/// </summary>
 		public static void Forget(string seqNos)
