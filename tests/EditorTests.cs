@@ -56,6 +56,7 @@ namespace Renlera.Tests
 			BaseUserControl screen = Open("Renlera.COP.UI.CopEntInput", null);
 			Set(screen, "textBoxNAME_SAIC", "上海测试有限公司");
 			Set(screen, "textBoxRG_FUND", "500");
+			Set(screen, "textBoxIN_RATIO", "30");
 			Control inv = Ui.Find(screen, "copEntInv");
 			Control man = Ui.Find(screen, "copEntMan");
 			AddRow(inv, "lvUpdate", new string[] { "textBoxINV_CO", "甲公司", "textBoxINV_FUND", "100", "textBoxACT_FUND", "80" });
@@ -70,7 +71,7 @@ namespace Renlera.Tests
 			Open("Renlera.COP.UI.CopEntInput", new object[] { no, null });
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 			Assert.Equal("上海测试有限公司", Get(screen, "textBoxNAME_SAIC"));
-			Assert.Equal("500.00", Get(screen, "textBoxRG_FUND"));
+			Assert.Equal("500", Get(screen, "textBoxRG_FUND"));
 			Assert.Equal(2, ((ListView)Ui.Find(inv, "lvInvList")).Items.Count);
 			Assert.Equal(2, ((ListView)Ui.Find(man, "lvManList")).Items.Count);
 

@@ -62,7 +62,7 @@ namespace Renlera.Common
 		}
 
 		/// <summary>
-		/// 实体→界面：把当前行的各列显示到对应控件
+		/// 实体→界面：把当前行的各列显示到对应控件；数值不带多余的小数零
 		/// </summary>
 		public static void Entity2View(Hashtable controlList, DataTable table)
 		{
@@ -78,6 +78,8 @@ namespace Renlera.Common
 					((scCodeTextBox)de.Value).Code = v == DBNull.Value ? "" : v.ToString();
 				else if (de.Value is scDateTextBox)
 					((scDateTextBox)de.Value).Value = v == DBNull.Value ? "" : (v is DateTime ? ((DateTime)v).ToString("yyyyMMdd") : v.ToString());
+				else if (v is decimal)
+					((Control)de.Value).Text = ((decimal)v).ToString("0.##");
 				else
 					((Control)de.Value).Text = v == DBNull.Value ? "" : v.ToString();
 			}
