@@ -235,10 +235,10 @@ namespace Renlera.COP.Blls
 					baseTable.Rows[0]["UNIT_CODE"] = unit;
 					entity.copMess.Rows.Add(new object[] { no, bill, "00", "Z", "", unit });
 					MySqlTransaction tran = conn.BeginTransaction();
-					Insert(conn, tran, curTable, baseTable, no);
-					Insert(conn, tran, "CUR_B_CUS_INV", entity.copEntInv, no);
-					Insert(conn, tran, "CUR_B_CUS_MAN", entity.copEntMan, no);
-					Insert(conn, tran, "MESS_B_ENT_STAT", entity.copMess, no);
+					CopEntBll.Insert(conn, tran, curTable, baseTable, no);
+					CopEntBll.Insert(conn, tran, "CUR_B_CUS_INV", entity.copEntInv, no);
+					CopEntBll.Insert(conn, tran, "CUR_B_CUS_MAN", entity.copEntMan, no);
+					CopEntBll.Insert(conn, tran, "MESS_B_ENT_STAT", entity.copMess, no);
 					tran.Commit();
 					row["flag"] = "1";
 				}
@@ -246,26 +246,6 @@ namespace Renlera.COP.Blls
 				{
 					row["flag"] = "2";
 				}
-			}
-		}
-
-		private static void Insert(MySqlConnection conn, MySqlTransaction tran, string tableName, DataTable table, string no)
-		{
-			foreach (DataRow row in table.Rows)
-			{
-				row["PRE_SEQ_NO"] = no;
-				MySqlCommand cmd = conn.CreateCommand();
-				cmd.Transaction = tran;
-				string columns = "";
-				string values = "";
-				for (int i = 0; i < table.Columns.Count; i++)
-				{
-					columns += (i == 0 ? "" : ", ") + table.Columns[i].ColumnName;
-					values += (i == 0 ? "@p" : ", @p") + i;
-					cmd.Parameters.AddWithValue("@p" + i, row[i]);
-				}
-				cmd.CommandText = "insert into " + tableName + " (" + columns + ") values (" + values + ")";
-				cmd.ExecuteNonQuery();
 			}
 		}
 	}

@@ -227,6 +227,14 @@ namespace Renlera.COP.Blls
 		private static void Replace(MySqlConnection conn, MySqlTransaction tran, string tableName, DataTable table, string no)
 		{
 			Execute(conn, tran, "delete from " + tableName + " where PRE_SEQ_NO = @no", no);
+			Insert(conn, tran, tableName, table, no);
+		}
+
+		/// <summary>
+		/// 插入表中未删除的行，各行的预录入号改为 no
+		/// </summary>
+		internal static void Insert(MySqlConnection conn, MySqlTransaction tran, string tableName, DataTable table, string no)
+		{
 			foreach (DataRow row in table.Rows)
 			{
 				if (row.RowState == DataRowState.Deleted) continue;

@@ -25,29 +25,7 @@ namespace Renlera.Tests
 		public static Prn Run(MethodInvoker action, int option, string orderNo, DialogResult choice)
 		{
 			Prn seen = new Prn();
-			ArrayList handled = new ArrayList();
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate(object sender, EventArgs e)
-			{
-				foreach (Form f in Application.OpenForms)
-				{
-					if (!f.Modal || handled.Contains(f)) continue;
-					handled.Add(f);
-					f.DialogResult = seen.Read(f, option, orderNo, choice);
-					break;
-				}
-			};
-			timer.Start();
-			try
-			{
-				action();
-			}
-			finally
-			{
-				timer.Stop();
-				timer.Dispose();
-			}
+			Ui.Handle(action, delegate(Form f) { return seen.Read(f, option, orderNo, choice); });
 			return seen;
 		}
 
@@ -86,8 +64,7 @@ namespace Renlera.Tests
 					Texts[item.Text] = item.SubItems[1].Text;
 				return DialogResult.Cancel;
 			}
-			FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-			Messages.Add(f.Text + "|" + (text == null ? "" : text.GetValue(f)));
+			Messages.Add(f.Text + "|" + Ui.MessageText(f));
 			return DialogResult.OK;
 		}
 	}

@@ -10,6 +10,8 @@ using Xunit;
 
 namespace Renlera.Tests
 {
+	public delegate DialogResult FormAnswer(Form f);
+
 	/// <summary>
 	/// 测试驱动界面：经主窗口的加载路径打开界面，按按钮，回答弹出的对话框
 	/// </summary>
@@ -39,12 +41,10 @@ namespace Renlera.Tests
 		}
 
 		/// <summary>
-		/// 执行 action；其间弹出的模式窗口依次以 answers 关闭（不够时用最后一个）。
-		/// 返回每个窗口的“标题|正文”。
+		/// 执行 action；其间弹出的每个模式窗口交给 answer，以其返回值关闭
 		/// </summary>
-		public static ArrayList Answer(MethodInvoker action, params DialogResult[] answers)
+		public static void Handle(MethodInvoker action, FormAnswer answer)
 		{
-			ArrayList seen = new ArrayList();
 			ArrayList handled = new ArrayList();
 			Timer timer = new Timer();
 			timer.Interval = 50;
@@ -54,9 +54,7 @@ namespace Renlera.Tests
 				{
 					if (!f.Modal || handled.Contains(f)) continue;
 					handled.Add(f);
-					seen.Add(f.Text + "|" + MessageText(f));
-					DialogResult answer = answers.Length == 0 ? DialogResult.OK : answers[Math.Min(seen.Count - 1, answers.Length - 1)];
-					f.DialogResult = answer;
+					f.DialogResult = answer(f);
 					break;
 				}
 			};
@@ -70,13 +68,27 @@ namespace Renlera.Tests
 				timer.Stop();
 				timer.Dispose();
 			}
+		}
+
+		/// <summary>
+		/// 执行 action；其间弹出的模式窗口依次以 answers 关闭（不够时用最后一个）。
+		/// 返回每个窗口的“标题|正文”。
+		/// </summary>
+		public static ArrayList Answer(MethodInvoker action, params DialogResult[] answers)
+		{
+			ArrayList seen = new ArrayList();
+			Handle(action, delegate(Form f)
+			{
+				seen.Add(f.Text + "|" + MessageText(f));
+				return answers.Length == 0 ? DialogResult.OK : answers[Math.Min(seen.Count - 1, answers.Length - 1)];
+			});
 			return seen;
 		}
 
 		/// <summary>
 		/// 消息框的正文（Mono 的消息框把正文存在私有字段里）
 		/// </summary>
-		private static string MessageText(Form f)
+		public static string MessageText(Form f)
 		{
 			FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 			return fi == null ? "" : (string)fi.GetValue(f);
