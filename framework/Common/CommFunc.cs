@@ -53,12 +53,13 @@ namespace Renlera.Common
 		}
 
 		/// <summary>
-		/// 当前行在表的 DefaultView 中的位置
+		/// 绑定上下文当前位置的行（未设上下文时为第一行）；没有时为 null
 		/// </summary>
-		private static int Position(DataTable table)
+		private static DataRow CurrentRow(DataTable table)
 		{
-			if (CommBindingContext == null) return table.DefaultView.Count > 0 ? 0 : -1;
-			return CommBindingContext[table].Position;
+			int pos = CommBindingContext == null ? 0 : CommBindingContext[table].Position;
+			if (pos < 0 || pos >= table.DefaultView.Count) return null;
+			return table.DefaultView[pos].Row;
 		}
 
 		/// <summary>
@@ -66,9 +67,8 @@ namespace Renlera.Common
 		/// </summary>
 		public static void Entity2View(Hashtable controlList, DataTable table)
 		{
-			int pos = Position(table);
-			if (pos < 0 || pos >= table.DefaultView.Count) return;
-			DataRow row = table.DefaultView[pos].Row;
+			DataRow row = CurrentRow(table);
+			if (row == null) return;
 			foreach (DictionaryEntry de in controlList)
 			{
 				string column = de.Key.ToString();
@@ -90,9 +90,8 @@ namespace Renlera.Common
 		/// </summary>
 		public static void View2Entity(Hashtable controlList, DataTable table)
 		{
-			int pos = Position(table);
-			if (pos < 0 || pos >= table.DefaultView.Count) return;
-			DataRow row = table.DefaultView[pos].Row;
+			DataRow row = CurrentRow(table);
+			if (row == null) return;
 			foreach (DictionaryEntry de in controlList)
 			{
 				string column = de.Key.ToString();
