@@ -34,26 +34,26 @@ namespace Renlera.Tests
 		}
 
 		[Fact]
-		public void EntChangeDownloadsSavesAsChangeAndRefusesSecond()
+		public void EntChangeDownloadsSavesAsChangeAndReopensTheDraft()
 		{
 			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopEntInputBg", null);
 			Assert.Equal("", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122240011"));
 			BaseUserControl editor = Down.Current();
 			Assert.Equal("Renlera.COP.UI.CopEntInput", editor.GetType().FullName);
 			Assert.Equal("[变更] 未暂存", editor.Title);
-			string cur = (string)Db.Scalar("select PRE_SEQ_NO from CUR_B_CUS_BASE where ENT_SEQ_NO = '000000000000100001'");
 			Assert.Contains("暂存成功", Save(editor));
 			string no = Box(editor, "textBoxPRE_SEQ_NO");
 			Assert.Equal("20/000000000000100001", Db.Scalar("select concat(E.OPER_TYPE, '/', A.ENT_SEQ_NO) from PRE_B_CUS_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and A.PRE_SEQ_NO = @0", no));
 
+			Assert.Same(bg, Ui.Open("Renlera.COP.UI.CopEntInputBg", null));
 			Assert.Equal("", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122240011"));
-			Assert.Equal(2, ((ListView)Ui.Find(bg, "scListView1")).Items.Count);
-			Ui.Answer(delegate { Ui.Open("Renlera.COP.UI.CopEntInput", new object[] { cur, "bg" }); });
-			Assert.Contains("此票数据正在变更，你无法变更！", Save(editor));
+			editor = Down.Current();
+			Assert.Equal(no, Box(editor, "textBoxPRE_SEQ_NO"));
+			Assert.Equal("[预录入表] 已暂存/变更", editor.Title + "/" + Box(editor, "textBoxOPER_TYPE"));
 		}
 
 		[Fact]
-		public void FrgChangeByUnifiedNumberThenStoredOpensReadOnly()
+		public void FrgChangeByUnifiedNumberDownloadsAgainWhileUnsaved()
 		{
 			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopFrgInputBg", null);
 			Assert.Equal("", Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
@@ -61,7 +61,7 @@ namespace Renlera.Tests
 			Assert.Equal("[变更] 未暂存", Down.Current().Title);
 			Assert.Equal("", Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
 			Assert.Equal("Renlera.COP.UI.CopFrgInput", Down.Current().GetType().FullName);
-			Assert.StartsWith("[入执法库] 海关审批通过", Down.Current().Title);
+			Assert.Equal("[变更] 未暂存", Down.Current().Title);
 		}
 
 		[Fact]
@@ -79,7 +79,7 @@ namespace Renlera.Tests
 		}
 
 		[Fact]
-		public void DeclChangeByDeclarantCardOpensChange()
+		public void DeclChangeByDeclarantCardSavedThenDownloadedAgainIsRefused()
 		{
 			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopDeclInputBg", null);
 			Assert.Equal("", Down.Lookup(bg, "rbDeclCo", "tDeclCo", "31220001"));
@@ -88,6 +88,12 @@ namespace Renlera.Tests
 			Assert.Equal("[变更] 未暂存", editor.Title);
 			Assert.Equal("000000000000500001", Box(editor, "textBoxOP_SEQ_NO"));
 			Assert.Equal("王芳", Box(editor, "textBoxDECL_NAME"));
+			Assert.Contains("暂存成功", Save(editor));
+
+			BaseUserControl screen = Ui.Open("Renlera.COP.UI.CopQPDclDown", null);
+			Assert.Equal("", Down.Lookup(screen, "rbDeclCo", "tDeclCo", "31220001"));
+			Assert.Equal("[变更] 未暂存", Down.Current().Title);
+			Assert.Contains("此票数据正在变更，你无法变更！", Save(Down.Current()));
 		}
 
 		[Fact]
@@ -116,7 +122,7 @@ namespace Renlera.Tests
 		}
 
 		[Fact]
-		public void DealDownDataStoresOneRecordOnceAndFlagsSeveral()
+		public void DealDownDataStoresOneRecordRefreshesItAndFlagsSeveral()
 		{
 			DataTable dt = (DataTable)Mapping.DealBiz("DealDownData", Reply("3122240011"), "0", Db.BROKER)[1];
 			Assert.Equal(1, dt.Rows.Count);
@@ -129,7 +135,8 @@ namespace Renlera.Tests
 			Assert.Equal("030/Z/3122480001", Db.Scalar("select concat(BILL_TYPE, '/', DEAL_FLAG, '/', UNIT_CODE) from MESS_B_ENT_STAT where PRE_SEQ_NO = @0", no));
 
 			dt = (DataTable)Mapping.DealBiz("DealDownData", Reply("3122240011"), "0", Db.BROKER)[1];
-			Assert.Equal("3/" + no, dt.Rows[0]["flag"] + "/" + dt.Rows[0]["pre_seq_no"]);
+			Assert.Equal("1/" + no, dt.Rows[0]["flag"] + "/" + dt.Rows[0]["pre_seq_no"]);
+			Assert.Equal("1/2/2", Db.Scalar("select concat((select count(*) from CUR_B_CUS_BASE where ENT_SEQ_NO = '000000000000100001'), '/', (select count(*) from CUR_B_CUS_INV where PRE_SEQ_NO = @0), '/', (select count(*) from CUR_B_CUS_MAN where PRE_SEQ_NO = @0))", no));
 
 			dt = (DataTable)Mapping.DealBiz("DealDownData", Reply("3122260033"), "2", Db.BROKER)[1];
 			Assert.Equal(4, dt.Columns.IndexOf("flag"));

@@ -13,7 +13,7 @@ namespace Renlera.COP.Blls
 	/// ModQryItm、ModDeclQryItm、DealDownData、DealDeclDownDataForBg、DealDeclDownData。
 	/// 下载应答以“$$”分段：首段“操作类型||单位代码||操作员代码||记录数”，其后每段一行“表名||列名=值||...”，
 	/// 表名为 CopEntEntity 的表名（B_CUS_BASE 起一个企业，随后其 B_CUS_INV、B_CUS_MAN；B_DECL_BASE 一个报关员），日期为 yyyyMMdd。
-	/// 结果表：pre_seq_no（第0列）、列表所示各列、flag（1 已入库，2 入库失败，3 本地已有，9 非该类型企业）、UNIT_CODE。
+	/// 结果表：pre_seq_no（第0列）、列表所示各列、flag（1 已入库，2 入库失败，3 本地查找到的变更，9 非该类型企业）、UNIT_CODE。
 	/// </summary>
 	public class CopDownBll
 	{
@@ -27,7 +27,7 @@ namespace Renlera.COP.Blls
 
 		/// <summary>
 		/// 本地查找企业：{ string[3]{海关十位编码, 统一编号, 组织机构代码}, 企业类型 "0"|"2"|"3" }，
-		/// 审核通过的（CUR）与正在变更的（PRE，操作类型 20）记录，空的条件不计；各行 flag 为 3
+		/// 正在变更的记录（PRE，操作类型 20，未审核通过），空的条件不计；各行 flag 为 3
 		/// </summary>
 		public static object[] ModQryItm(object[] args)
 		{
@@ -37,8 +37,7 @@ namespace Renlera.COP.Blls
 				+ "A.REG_CO_CGAC REG_CO_CGAC, A.NAME_SAIC NAME_SAIC, '3' flag, E.UNIT_CODE UNIT_CODE";
 			string where = Where(keys, new string[] { "REG_CO_CGAC", "ENT_SEQ_NO", "SAIC_SYS_NO" });
 			return Query(type == "0" ? ENT_RESULT : FRG_RESULT,
-				"select " + columns + " from CUR_B_CUS_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.DEAL_FLAG = 'Z' and E.BILL_TYPE = @bill" + where
-				+ " union all select " + columns + " from PRE_B_CUS_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.OPER_TYPE = '20' and E.BILL_TYPE = @bill" + where,
+				"select " + columns + " from PRE_B_CUS_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.OPER_TYPE = '20' and E.DEAL_FLAG <> 'Z' and E.BILL_TYPE = @bill" + where,
 				keys, BillType(type));
 		}
 
@@ -51,14 +50,13 @@ namespace Renlera.COP.Blls
 			string columns = "A.PRE_SEQ_NO pre_seq_no, A.OP_SEQ_NO OP_SEQ_NO, A.DECL_ZG_CODE DECL_ZG_CODE, A.DECL_CARD DECL_CARD, A.DECL_NAME DECL_NAME, '3' flag, E.UNIT_CODE UNIT_CODE";
 			string where = Where(keys, new string[] { "DECL_CARD", "OP_SEQ_NO" });
 			return Query(DECL_RESULT,
-				"select " + columns + " from CUR_B_DECL_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.DEAL_FLAG = 'Z' and E.BILL_TYPE = @bill" + where
-				+ " union all select " + columns + " from PRE_B_DECL_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.OPER_TYPE = '20' and E.BILL_TYPE = @bill" + where,
+				"select " + columns + " from PRE_B_DECL_BASE A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.OPER_TYPE = '20' and E.DEAL_FLAG <> 'Z' and E.BILL_TYPE = @bill" + where,
 				keys, "120");
 		}
 
 		/// <summary>
 		/// 下载的企业入库：{ 应答, 企业类型 "0"|"2"|"3", 报关行代码 }。非该类型的企业 flag 9；
-		/// 本地已有审核通过的同一统一编号 flag 3；否则以新预录入号存为审核通过（CUR 与 DEAL_FLAG 'Z'），flag 1，失败 flag 2
+		/// 本地已有审核通过的同一统一编号则以下载数据更新，否则以新预录入号存为审核通过（CUR 与 DEAL_FLAG 'Z'）；flag 1，失败 flag 2
 		/// </summary>
 		public static object[] DealDownData(object[] args)
 		{
@@ -87,8 +85,8 @@ namespace Renlera.COP.Blls
 		}
 
 		/// <summary>
-		/// 下载的报关员入库：{ 应答, 报关行代码 }。本地已有审核通过的同一统一编号 flag 3；
-		/// 否则以新预录入号存为审核通过，flag 1，失败 flag 2
+		/// 下载的报关员入库：{ 应答, 报关行代码 }。本地已有审核通过的同一统一编号则以下载数据更新，
+		/// 否则以新预录入号存为审核通过；flag 1，失败 flag 2
 		/// </summary>
 		public static object[] DealDeclDownData(object[] args)
 		{
@@ -203,7 +201,7 @@ namespace Renlera.COP.Blls
 		}
 
 		/// <summary>
-		/// 本地已有则 flag 3（取其预录入号与单位），否则取新预录入号，在一个事务中写入 CUR 各表与报文状态
+		/// 本地已有审核通过的则沿用其预录入号，否则取新预录入号与报文状态；在一个事务中重写 CUR 各表
 		/// </summary>
 		private static void Store(CopEntEntity entity, DataTable baseTable, string keyColumn, string bill, string prefix, string bghCode, string unit, DataRow row)
 		{
@@ -211,33 +209,27 @@ namespace Renlera.COP.Blls
 			using (MySqlConnection conn = Db.Open())
 			{
 				MySqlCommand cmd = conn.CreateCommand();
-				cmd.CommandText = "select A.PRE_SEQ_NO, E.UNIT_CODE from " + curTable + " A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.DEAL_FLAG = 'Z' and E.BILL_TYPE = @bill and A." + keyColumn + " = @key";
+				cmd.CommandText = "select A.PRE_SEQ_NO from " + curTable + " A, MESS_B_ENT_STAT E where E.PRE_SEQ_NO = A.PRE_SEQ_NO and E.DEAL_FLAG = 'Z' and E.BILL_TYPE = @bill and A." + keyColumn + " = @key";
 				cmd.Parameters.AddWithValue("@bill", bill);
 				cmd.Parameters.AddWithValue("@key", baseTable.Rows[0][keyColumn].ToString());
-				using (MySqlDataReader reader = cmd.ExecuteReader())
-				{
-					if (reader.Read())
-					{
-						row["pre_seq_no"] = reader[0].ToString();
-						row["UNIT_CODE"] = reader[1].ToString();
-						row["flag"] = "3";
-						return;
-					}
-				}
+				string no = (string)cmd.ExecuteScalar();
 				row["UNIT_CODE"] = unit;
 				try
 				{
-					object[] seq = Mapping.DealBiz("getCopSeqNo", new object[] { prefix, bghCode });
-					if ((int)seq[0] != 0 || (string)seq[1] == "-1")
-						throw new Exception("产生预录入号错误！");
-					string no = (string)seq[1];
+					if (no == null)
+					{
+						object[] seq = Mapping.DealBiz("getCopSeqNo", new object[] { prefix, bghCode });
+						if ((int)seq[0] != 0 || (string)seq[1] == "-1")
+							throw new Exception("产生预录入号错误！");
+						no = (string)seq[1];
+						entity.copMess.Rows.Add(new object[] { no, bill, "00", "Z", "", unit });
+					}
 					row["pre_seq_no"] = no;
 					baseTable.Rows[0]["UNIT_CODE"] = unit;
-					entity.copMess.Rows.Add(new object[] { no, bill, "00", "Z", "", unit });
 					MySqlTransaction tran = conn.BeginTransaction();
-					CopEntBll.Insert(conn, tran, curTable, baseTable, no);
-					CopEntBll.Insert(conn, tran, "CUR_B_CUS_INV", entity.copEntInv, no);
-					CopEntBll.Insert(conn, tran, "CUR_B_CUS_MAN", entity.copEntMan, no);
+					CopEntBll.Replace(conn, tran, curTable, baseTable, no);
+					CopEntBll.Replace(conn, tran, "CUR_B_CUS_INV", entity.copEntInv, no);
+					CopEntBll.Replace(conn, tran, "CUR_B_CUS_MAN", entity.copEntMan, no);
 					CopEntBll.Insert(conn, tran, "MESS_B_ENT_STAT", entity.copMess, no);
 					tran.Commit();
 					row["flag"] = "1";

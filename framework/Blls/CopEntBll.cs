@@ -224,7 +224,7 @@ namespace Renlera.COP.Blls
 		/// <summary>
 		/// 以表中未删除的行替换库中该预录入号的行，各行的预录入号改为 no
 		/// </summary>
-		private static void Replace(MySqlConnection conn, MySqlTransaction tran, string tableName, DataTable table, string no)
+		internal static void Replace(MySqlConnection conn, MySqlTransaction tran, string tableName, DataTable table, string no)
 		{
 			Execute(conn, tran, "delete from " + tableName + " where PRE_SEQ_NO = @no", no);
 			Insert(conn, tran, tableName, table, no);
