@@ -229,6 +229,15 @@ namespace Renlera.COP.UI
 
 		#endregion
 
+		/// <summary>
+		/// Mono 的打印对话框按“确定”时把文档的 PrintController 包进 PrintControllerWithStatusDialog，
+		/// 其预览控件见到这一类型便不换上自己的预览控制器，页面就送到了打印机；预览窗口显示前去掉它
+		/// </summary>
+		private void printPreviewDialog1_load(object sender, EventArgs e)
+		{
+			printDocument1.PrintController=null;
+		}
+
 		#region "table"
 
 		/// <summary>
@@ -242,14 +251,13 @@ namespace Renlera.COP.UI
 		}
 
 		/// <summary>
-		/// 居中画标题
+		/// 居中画标题：按量得的宽高画在一点上（libgdiplus 打印时丢掉画进矩形的文字）
 		/// </summary>
 		private void drawTitle(Graphics g,String str,Rectangle rect,int size)
 		{
-			StringFormat sf=new StringFormat();
-			sf.Alignment=StringAlignment.Center;
-			sf.LineAlignment=StringAlignment.Center;
-			g.DrawString(str,new Font("黑体",size,FontStyle.Bold),Brushes.Black,rect,sf);
+			Font font=new Font("黑体",size,FontStyle.Bold);
+			SizeF sz=g.MeasureString(str,font);
+			g.DrawString(str,font,Brushes.Black,rect.X+(rect.Width-sz.Width)/2,rect.Y+(rect.Height-sz.Height)/2);
 		}
 
 		/// <summary>

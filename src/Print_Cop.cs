@@ -103,6 +103,7 @@ namespace Renlera.COP.UI
 			printPreviewDialog1.Visible = false;
 			printPreviewDialog1.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			printPreviewDialog1.Closed += new EventHandler(printPreviewDialog1_closed);
+			printPreviewDialog1.Load += new EventHandler(printPreviewDialog1_load);
 
 
 			//处理横向打印

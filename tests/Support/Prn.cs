@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -47,16 +48,25 @@ namespace Renlera.Tests
 			}
 			if (f is PrintPreviewDialog)
 			{
-				// 预览的文档按页画出；表格数据取自画页的 Print_Cop
-				PrintDocument doc = ((PrintPreviewDialog)f).Document;
+				// 预览窗口自己画出的各页（Mono 的预览控件在绘制时生成）；表格数据取自画页的 Print_Cop
+				PrintPreviewControl preview = ((PrintPreviewDialog)f).PrintPreviewControl;
+				PrintDocument doc = preview.Document;
 				Delegate page = (Delegate)typeof(PrintDocument).GetField("PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doc);
 				Handler = page.Method.Name;
 				Data = Regex.Split((string)page.Target.GetType().GetField("prnData1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page.Target), "####");
-				PreviewPrintController controller = new PreviewPrintController();
-				doc.PrintController = controller;
-				doc.Print();
-				Pages = controller.GetPreviewPageInfo();
+				typeof(PrintPreviewControl).GetMethod("GeneratePreview", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(preview, null);
+				// 窗口关闭时各页图像随之释放，先复制
+				PreviewPageInfo[] drawn = (PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preview);
+				Pages = new PreviewPageInfo[drawn.Length];
+				for (int i = 0; i < drawn.Length; i++)
+					Pages[i] = new PreviewPageInfo(new Bitmap(drawn[i].Image), drawn[i].PhysicalSize);
 				return DialogResult.Cancel;
+			}
+			if (f.GetType().Name == "DialogForm")
+			{
+				// 打印对话框：如用户一样按“确定”
+				((Button)f.AcceptButton).PerformClick();
+				return DialogResult.OK;
 			}
 			if (f is PreviewDlg)
 			{
