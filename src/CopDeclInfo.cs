@@ -1,10 +1,9 @@
-using CrystalDecisions.CrystalReports.Engine;
-using System.ComponentModel;
-using System;
-
 namespace Renlera.COP.UI
 {
-	public class CopDeclInfo : ReportClass
+	/// <summary>
+	/// 与 CopRepInfo 同样的五节报表，取自 CopDeclInfo.rpt
+	/// </summary>
+	public class CopDeclInfo : CopRepInfo
 	{
 		public CopDeclInfo()
 		{}
@@ -15,40 +14,5 @@ namespace Renlera.COP.UI
 			set
 			{}
 		}
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Section Section1
-		{
-			get {return ReportDefinition.Sections[0];}
-		}
-
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Section Section2
-		{
-			get {return ReportDefinition.Sections[1];}
-		}
-
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Section Section3
-		{
-			get {return ReportDefinition.Sections[2];}
-		}
-
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Section Section4
-		{
-			get {return ReportDefinition.Sections[3];}
-		}
-
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Section Section5
-		{
-			get {return ReportDefinition.Sections[4];}
-		}
-
 	}
 }
