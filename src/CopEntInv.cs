@@ -150,7 +150,7 @@ namespace Renlera.COP.UI
 			this.lvInvList.MultiSelect = false;
 			this.lvInvList.Name = "lvInvList";
 			this.lvInvList.Size = new System.Drawing.Size(407, 88);
-			this.lvInvList.Sorting = System.Windows.Forms.SortOrder.Ascending;
+			this.lvInvList.Sorting = System.Windows.Forms.SortOrder.None;
 			this.lvInvList.TabIndex = 8;
 			this.lvInvList.View = System.Windows.Forms.View.Details;
 			this.lvInvList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvInvList_KeyDown);

@@ -179,7 +179,7 @@ namespace Renlera.COP.UI
             this.lvManList.MultiSelect = false;
             this.lvManList.Name = "lvManList";
             this.lvManList.Size = new System.Drawing.Size(407, 87);
-            this.lvManList.Sorting = System.Windows.Forms.SortOrder.Ascending;
+            this.lvManList.Sorting = System.Windows.Forms.SortOrder.None;
             this.lvManList.TabIndex = 12;
             this.lvManList.View = System.Windows.Forms.View.Details;
             this.lvManList.SelectedIndexChanged += new System.EventHandler(this.lvManList_SelectedIndexChanged);

@@ -91,6 +91,29 @@ namespace Renlera.Tests
 		}
 
 		/// <summary>
+		/// 十个以上的投资方与管理人员：列表按录入顺序排列，选中序号 10 显示的是第十条
+		/// </summary>
+		[Fact]
+		public void EntListsTenInvestorsAndManagersInEntryOrder()
+		{
+			BaseUserControl screen = Open("Renlera.COP.UI.CopEntInput", null);
+			Control inv = Ui.Find(screen, "copEntInv");
+			Control man = Ui.Find(screen, "copEntMan");
+			for (int i = 1; i <= 10; i++)
+			{
+				AddRow(inv, "lvUpdate", new string[] { "textBoxINV_CO", "公司" + i, "textBoxINV_FUND", "1", "textBoxACT_FUND", "1" });
+				AddRow(man, "lvUpdate", new string[] { "textBoxMANAG_NAME", "人" + i });
+			}
+			foreach (string[] list in new string[][] { new string[] { "copEntInv", "lvInvList", "textBoxINV_CO", "公司10" }, new string[] { "copEntMan", "lvManList", "textBoxMANAG_NAME", "人10" } })
+			{
+				Control panel = Ui.Find(screen, list[0]);
+				foreach (ListViewItem item in ((ListView)Ui.Find(panel, list[1])).Items)
+					item.Selected = item.Text == "10";
+				Assert.Equal(list[3], Get(panel, list[2]));
+			}
+		}
+
+		/// <summary>
 		/// 新增、填必填项、暂存，按号码经主窗口重新打开，显示所存的值；再删除
 		/// </summary>
 		private static void SaveAndReopen(string typName, string numberBox, string[] fields)
