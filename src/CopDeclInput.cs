@@ -556,7 +556,7 @@ namespace Renlera.COP.UI
                         else if (obj.GetType() == typeof(scScaleTextBox))
                             Row[columnName] = ((scScaleTextBox)obj).Value;
                         else if (obj.GetType() == typeof(scDateTextBox))
-                            Row[columnName] = DateTime.Parse(((scDateTextBox)obj).Value).ToString("yyyyMMddHHTmmss000");
+                            Row[columnName] = DateTime.Parse(((scDateTextBox)obj).Value).ToString("yyyyMMddHHmmss000");
                         else
                             Row[columnName] = ((scTextBox)obj).Text;
                     }

@@ -67,7 +67,8 @@ namespace Renlera.COP.UI
             OperName =base.Operator_Name   ;
             this.scListView1.Visible = false;
             this.tDeclCo.Text = "";
-            this.rbDeclCo.Select();
+            this.rbDeclCo.Checked = true;
+            rbCheckChange(this.rbDeclCo, EventArgs.Empty);
             if(dt!=null)
             {
                 dt.Clear();

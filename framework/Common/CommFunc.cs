@@ -115,7 +115,7 @@ namespace Renlera.Common
 					else if (type == typeof(DateTime))
 						row[column] = DateTime.Parse(text);
 					else if (obj is scDateTextBox)
-						row[column] = DateTime.Parse(text).ToString("yyyyMMddHHTmmss000");
+						row[column] = DateTime.Parse(text).ToString("yyyyMMddHHmmss000");
 					else
 						row[column] = text;
 				}
