@@ -110,10 +110,10 @@ namespace Renlera.COP.UI
 
             string bus = "QryStat";
             object[] sendObj;
-            // The status array is read from sendObj[1] without checking the return code in
-            // sendObj[0].
+            // STAT is replaced only when the status query returns 0; otherwise it keeps the
+            // blank array from clearForm4Add.
             sendObj = Mapping.DealBiz(bus, new object[] { PreSeqNo });
-            STAT = (string[])sendObj[1];
+            if ((int)sendObj[0] == 0) STAT = (string[])sendObj[1];
 
             //操作类型：新增(普通)（00）、变更（20）、修改（10）
             switch (STAT[0])
@@ -141,10 +141,9 @@ namespace Renlera.COP.UI
                     // "PRE" loads the pre-entry copy of the record. The "Z" and "D" branches load
                     // the "CUR" copy instead.
                     sendObj = Mapping.DealBiz("qryDecl", new object[] { PreSeqNo, "PRE" });
-                    // A failed query leaves declEntity as the blank entity created by
-                    // clearForm4Add, so the null check below still passes and the blank record is
-                    // shown.
-                    if ((int)sendObj[0] == 0) declEntity = (CopEntEntity)sendObj[1];
+                    // A failed query, or one that yields no entity, shows nothing: the view keeps
+                    // the blank record from clearForm4Add.
+                    if ((int)sendObj[0] == 0 && sendObj[1] != null) declEntity = (CopEntEntity)sendObj[1]; else break;
                     if (declEntity != null)
                     {
                         Entity2View();
@@ -185,7 +184,7 @@ namespace Renlera.COP.UI
                     break;
                 case "T":
                     sendObj = Mapping.DealBiz("qryDecl", new object[] { PreSeqNo, "PRE" });
-                    if ((int)sendObj[0] == 0) declEntity = (CopEntEntity)sendObj[1];
+                    if ((int)sendObj[0] == 0 && sendObj[1] != null) declEntity = (CopEntEntity)sendObj[1]; else break;
                     if (declEntity != null)
                     {
                         Entity2View();
@@ -243,7 +242,7 @@ namespace Renlera.COP.UI
                 case "Z":   //由winapp发起的查询
                     //查询实库记录
                     sendObj = Mapping.DealBiz("qryDecl", new object[] { PreSeqNo, "CUR" });
-                    if ((int)sendObj[0] == 0) declEntity = (CopEntEntity)sendObj[1];
+                    if ((int)sendObj[0] == 0 && sendObj[1] != null) declEntity = (CopEntEntity)sendObj[1]; else break;
                     if (declEntity != null)
                     {
                         if (STAT[2] == "G")
@@ -288,7 +287,7 @@ namespace Renlera.COP.UI
                 case "D":
                     //更改为查询实库记录
                     sendObj = Mapping.DealBiz("qryDecl", new object[] { PreSeqNo, "CUR" });
-                    if ((int)sendObj[0] == 0) declEntity = (CopEntEntity)sendObj[1];
+                    if ((int)sendObj[0] == 0 && sendObj[1] != null) declEntity = (CopEntEntity)sendObj[1]; else break;
                     if (declEntity != null)
                     {
                         Entity2View();
@@ -862,10 +861,10 @@ namespace Renlera.COP.UI
                     string bus2 = "getCopSeqNo";
                     object[] sendObj2;
                     sendObj2 = Mapping.DealBiz(bus2, new object[] { "DECL", defaultValue["BGH_CODE"].ToString() });
-                    if ((int)sendObj2[0] == 0) PreSeqNo = (string)sendObj2[1];
+                    if ((int)sendObj2[0] == 0) PreSeqNo = (string)sendObj2[1]; else PreSeqNo = "-1";
 
-                    // "-1" from the server means no sequence number could be generated. If the
-                    // request itself fails, PreSeqNo keeps its previous value.
+                    // "-1" means no sequence number could be generated, whether from the server
+                    // or because the request itself failed.
                     if (PreSeqNo == "-1")
                     {
                         MessageBox.Show("产生预录入号错误！");
@@ -971,9 +970,10 @@ namespace Renlera.COP.UI
                     return;
                 }
 
-                // The message row is filled before signing. The signature covers only the
-                // copDeclBase rows.
+                // The message row and the input date are filled before signing. The signature
+                // covers only the copDeclBase rows.
                 fillMess("0");		// 申报
+                copDeclBase.cop_decl_base.DefaultView[0].Row["INPUT_DATE"] = DateTime.Now;
                 fillSign(out info);
 
                 //校验IKEY
@@ -982,9 +982,6 @@ namespace Renlera.COP.UI
                 else
                 {
                     fillMqSend();
-                    // INPUT_DATE is set after signing, so the signed data holds the earlier value
-                    // of that column.
-                    copDeclBase.cop_decl_base.DefaultView[0].Row["INPUT_DATE"] = DateTime.Now;
 
                     string bus1 = "Save";
                     object[] sendObj;

@@ -128,11 +128,11 @@ namespace Renlera.COP.UI
                 case "Y"://该单不可删改
                     objResult = Mapping.DealBiz("qryByPreSeqNo",new object[] { PreSeqNo, "PRE" });
 
-                    if ((int)objResult[0] == 0)
+                    if ((int)objResult[0] == 0 && objResult[1] != null)
                         entEntity = (CopEntEntity)objResult[1];
-                    // The lookup may leave the entity null, and then nothing is shown. The view
+                    // A failed lookup, or one that yields no entity, shows nothing. The view
                     // keeps the blank record from clearForm4Add.
-                    if (entEntity == null)
+                    else
                         break;
                     Entity2View();
                     if (STAT[2] == "U")
@@ -175,9 +175,9 @@ namespace Renlera.COP.UI
                 case "T"://该单可删改
                     objResult = Mapping.DealBiz("qryByPreSeqNo", new object[] { PreSeqNo, "PRE" });
 
-                    if ((int)objResult[0] == 0)
+                    if ((int)objResult[0] == 0 && objResult[1] != null)
                         entEntity = (CopEntEntity)objResult[1];
-                    if (entEntity == null)
+                    else
                         break;
                     Entity2View();
                     // Drafts, customs returns ("E") and data-centre returns ("3") stay editable
@@ -235,9 +235,9 @@ namespace Renlera.COP.UI
                     object[] objResult1;
                     objResult1 = Mapping.DealBiz("qryByPreSeqNo", new object[] { PreSeqNo, "CUR" });
 
-                    if ((int)objResult1[0] == 0)
+                    if ((int)objResult1[0] == 0 && objResult1[1] != null)
                         entEntity = (CopEntEntity)objResult1[1];
-                    if (entEntity == null)
+                    else
                         break;
                     if (STAT[2] == "G")//已经通过审批，入执法库
                     {
@@ -839,8 +839,9 @@ namespace Renlera.COP.UI
                         objResult0 = Mapping.DealBiz("getCopSeqNo", new object[] { "ENT", defaultValue["BGH_CODE"].ToString() });
                         if ((int)objResult0[0] == 0)
                             PreSeqNo = (string)objResult0[1];
-                        // If the call does not return 0, PreSeqNo keeps its earlier value, which
-                        // is cleared to "" by clearForm4Add.
+                        // A call that does not return 0 is a failed allocation as well.
+                        else
+                            PreSeqNo = "-1";
                         if (PreSeqNo == "-1")
                         {
                             MessageBox.Show("产生预录入号错误！");
@@ -967,6 +968,7 @@ namespace Renlera.COP.UI
                     // built from it.
                     View2Entity();
                     fillMess("0");
+                    copEntBase.cop_ent_base.DefaultView[0].Row["INPUT_DATE"] = DateTime.Now;
                     // The signature must be filled before fillMqSend and Save, so that a signing
                     // failure returns before anything is queued or saved.
                     fillSign(out info);
@@ -975,7 +977,6 @@ namespace Renlera.COP.UI
                     // A queued send row with STAT and FLAG "0" is added only when declaring.
                     // tmpSave clears this table before saving a new record.
                     fillMqSend();
-                    copEntBase.cop_ent_base.DefaultView[0].Row["INPUT_DATE"] = DateTime.Now;
                     object[] objResult;
                     objResult = Mapping.DealBiz("Save", entEntity);
                     if ((int)objResult[0] == 0)

@@ -85,6 +85,11 @@ namespace Renlera.Tests
 			Assert.Equal("上海测试二有限公司", Get(screen, "textBoxNAME_SAIC"));
 			Assert.Equal("乙公司", Db.Scalar("select group_concat(INV_CO) from PRE_B_CUS_INV where PRE_SEQ_NO = @0", no));
 			Assert.Equal("300.00/150.00", Db.Scalar("select concat(INV_TOLTAL, '/', ACT_FUND) from PRE_B_CUS_BASE where PRE_SEQ_NO = @0", no));
+			using (new Biz("qryByPreSeqNo"))
+				Open("Renlera.COP.UI.CopEntInput", new object[] { no, null });
+			Assert.Equal("[预录入表] 新记录", screen.Title);
+			Assert.Equal("", Get(screen, "textBoxNAME_SAIC"));
+			Open("Renlera.COP.UI.CopEntInput", new object[] { no, null });
 
 			Ui.Answer(delegate { Ui.Press(screen, "删除"); }, DialogResult.Yes, DialogResult.OK);
 			Assert.Equal(0, Db.Count(no));
@@ -139,6 +144,30 @@ namespace Renlera.Tests
 		public void DeclSavesAndReopens()
 		{
 			SaveAndReopen("Renlera.COP.UI.CopDeclInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxDECL_NAME", "王五", "textBoxTEL_CODE", "021-12345678", "textBoxREG_DATE", "20200102" });
+		}
+
+		/// <summary>
+		/// 取不到预录入号时不暂存；查不到状态或单据时显示空白的新记录
+		/// </summary>
+		[Fact]
+		public void DeclSavesNothingWithoutNumberAndShowsNothingUnread()
+		{
+			string typName = "Renlera.COP.UI.CopDeclInput";
+			BaseUserControl screen = Open(typName, null);
+			Set(screen, "textBoxDECL_NAME", "王五");
+			using (new Biz("getCopSeqNo"))
+				Assert.Equal("|产生预录入号错误！", Save(screen));
+			Assert.Equal("[预录入表] 新记录", screen.Title);
+			Assert.Equal(0, Db.Count(""));
+			Assert.Contains("暂存成功", Save(screen));
+			string no = Get(screen, "textBoxPRE_SEQ_NO");
+			foreach (string biz in new string[] { "QryStat", "qryDecl" })
+			{
+				using (new Biz(biz))
+					Open(typName, new object[] { no, null });
+				Assert.Equal("[预录入表] 新记录", screen.Title);
+				Assert.Equal("", Get(screen, "textBoxDECL_NAME"));
+			}
 		}
 
 		[Fact]
