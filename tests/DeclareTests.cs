@@ -41,7 +41,11 @@ namespace Renlera.Tests
 			Control man = Ui.Find(screen, "copEntMan");
 			Declaring.Fill(man, new string[] { "textBoxMANAG_NAME", "张三" });
 			man.GetType().GetMethod("lvUpdate").Invoke(man, null);
+			Assert.Contains("暂存成功", Declaring.Press(screen, "暂存"));
+			Db.Scalar("update PRE_B_CUS_BASE set INPUT_DATE = '2020-01-01' where PRE_SEQ_NO = @0", no);
+			Ui.Answer(delegate { Ui.Open(typName, new object[] { no, null }); });
 			Assert.Contains("申报成功", Declare(screen, DialogResult.OK));
+			Signed.Assert(screen, "entEntity", "copEntBase,copEntInv,copEntMan", no);
 			Declaring.AssertDeclared(screen, typName, no, "030", "textBoxNAME_SAIC");
 		}
 
@@ -52,8 +56,10 @@ namespace Renlera.Tests
 			string no = Declaring.Draft(typName, "textBoxPRE_SEQ_NO", new string[] { "textBoxREG_CO_CGAC", "3122460001", "textBoxENT_NAME", "上海测试有限公司",
 				"textBoxDECL_NAME", "王五", "textBoxDEP_CODE_CHG", "2200", "textBoxDECL_TYPE", "3", "textBoxID_NUMBER", "310101199001011234",
 				"textBoxDECL_ZG_CODE", "123456", "textBoxSEX", "1", "textBoxOP_ACADEMY", "2", "textBoxTEL_CODE", "021-12345678", "textBoxREG_DATE", "20200102" });
+			Db.Scalar("update PRE_B_DECL_BASE set INPUT_DATE = '2020-01-01' where PRE_SEQ_NO = @0", no);
 			BaseUserControl screen = Ui.Open(typName, new object[] { no, null });
 			Assert.Contains("申报成功", Declare(screen, DialogResult.OK));
+			Signed.Assert(screen, "declEntity", "copDeclBase", no);
 			Declaring.AssertDeclared(screen, typName, no, "120", "textBoxDECL_NAME");
 		}
 

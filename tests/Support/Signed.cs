@@ -12,17 +12,20 @@ namespace Renlera.Tests
 	public class Signed
 	{
 		/// <summary>
-		/// screen 的私有字段 entityField（CopEntEntity）中表 table（如 copEntBase、copDeclBase）的签名串，
+		/// screen 的私有字段 entityField（CopEntEntity）中表 table（如 copEntBase、copDeclBase，多个表以逗号相隔）的签名串，
 		/// 以钥匙签名后应等于库中该单的 B_ENT_SIGN.SIGN
 		/// </summary>
 		public static void Assert(BaseUserControl screen, string entityField, string table, string no)
 		{
 			object entity = screen.GetType().GetField(entityField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
-			DataTable rows = (DataTable)entity.GetType().GetField(table).GetValue(entity);
 			string data = "";
-			foreach (DataRow row in rows.Rows)
-				foreach (DataColumn col in rows.Columns)
-					data += row[col].ToString();
+			foreach (string name in table.Split(','))
+			{
+				DataTable rows = (DataTable)entity.GetType().GetField(name).GetValue(entity);
+				foreach (DataRow row in rows.Rows)
+					foreach (DataColumn col in rows.Columns)
+						data += row[col].ToString();
+			}
 			string sign = "";
 			Xunit.Assert.Equal(0, IKeyAPI.InitKey());
 			Xunit.Assert.Equal(0, IKeyAPI.SignData(data, ref sign));
