@@ -340,6 +340,12 @@ namespace Renlera.COP.UI
                 object[] objRet = Mapping.DealBiz("ModDeclQryItm", new object[] { pars });
 				if ((int)objRet[0] == 0) 
 				    dt = (DataTable) objRet[1];
+				else
+				{
+					MessageBox.Show(objRet[1].ToString());
+					this.scListView1.DataSource = null;
+					return;
+				}
 			}
 			catch (Exception exp)
 			{
@@ -348,9 +354,6 @@ namespace Renlera.COP.UI
 			}
 
 
-			// dt is only assigned when the query returns status 0, so after a non-zero status this
-			// test runs on the table from the previous search, or throws if no search has
-			// succeeded yet.
 			if (this.dt.Rows.Count != 0) //本地库中找到报文
 			{
 				int cnt = this.dt.Rows.Count;

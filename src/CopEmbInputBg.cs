@@ -307,10 +307,14 @@ namespace Renlera.COP.UI
 				// clears the field that is not selected, so only the chosen key is non-empty. The
 				// third slot is always empty here.
 				object[] ret=Mapping.DealBiz("ModQryItm",new object[2]{queryParam,"3"});
-				// dt is replaced only when the call returns status 0. Otherwise dt keeps whatever
-				// the previous search left in it.
 				if((int)ret[0]==0)
 					dt=ret[1] as DataTable;
+				else
+				{
+					MessageBox.Show(ret[1].ToString());
+					this.scListView1.DataSource=null;
+					return;
+				}
 			}
 			catch(Exception e)
 			{

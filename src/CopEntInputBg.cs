@@ -305,10 +305,10 @@ namespace Renlera.COP.UI
 			try
 			{
 				object[] list=Mapping.DealBiz("ModQryItm",new object[]{userParam,"0"});
-				// dt is only replaced when the status is 0. On any other status, dt keeps the
-				// table from the previous query, and that table is what gets checked below.
 				if((int)list[0]==0)
 					dt =(DataTable)list[1];
+				else
+				{MessageBox.Show(list[1].ToString());scListView1.DataSource=null;return;}
 				if(dt==null)return;
 			}
 			catch(Exception ex)

@@ -323,6 +323,12 @@ namespace Renlera.COP.UI
 					("ModQryItm", new object[2]{strPara,"2"});
 				if(((int)qOut[0]) == 0)
 					dt = (DataTable)qOut[1];
+				else
+				{
+					MessageBox.Show(qOut[1].ToString());
+					this.scListView1.DataSource = null;
+					return;
+				}
 			}
 			catch(System.Exception ex)
 			{

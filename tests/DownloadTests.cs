@@ -33,6 +33,8 @@ namespace Renlera.Tests
 			return Ui.Find(screen, name).Text;
 		}
 
+		private const string FAILED = "|测试：业务调用失败";
+
 		[Fact]
 		public void EntChangeDownloadsSavesAsChangeAndReopensTheDraft()
 		{
@@ -50,24 +52,36 @@ namespace Renlera.Tests
 			editor = Down.Current();
 			Assert.Equal(no, Box(editor, "textBoxPRE_SEQ_NO"));
 			Assert.Equal("[预录入表] 已暂存/变更", editor.Title + "/" + Box(editor, "textBoxOPER_TYPE"));
+
+			// 本地查找失败：报错，不打开上次查到的一票
+			Assert.Same(bg, Ui.Open("Renlera.COP.UI.CopEntInputBg", null));
+			using (new Biz("ModQryItm"))
+				Assert.Equal(FAILED, Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122240011"));
+			Assert.Same(bg, Down.Current());
 		}
 
 		[Fact]
 		public void FrgChangeByUnifiedNumberDownloadsAgainWhileUnsaved()
 		{
 			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopFrgInputBg", null);
+			using (new Biz("ModQryItm"))
+				Assert.Equal(FAILED, Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
 			Assert.Equal("", Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
 			Assert.Equal("000000000000200004", Box(bg, "tEntSeqNo"));
 			Assert.Equal("[变更] 未暂存", Down.Current().Title);
 			Assert.Equal("", Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
 			Assert.Equal("Renlera.COP.UI.CopFrgInput", Down.Current().GetType().FullName);
 			Assert.Equal("[变更] 未暂存", Down.Current().Title);
+			using (new Biz("ModQryItm"))
+				Assert.Equal(FAILED, Down.Lookup(bg, "rbEntSeqNo", "tEntSeqNo", "200004"));
 		}
 
 		[Fact]
 		public void EmbChangeListsSeveralAndShowsServiceMessage()
 		{
 			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopEmbInputBg", null);
+			using (new Biz("ModQryItm"))
+				Assert.Equal(FAILED, Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122260033"));
 			Assert.Contains("备案数据中没有该企业！", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122269999"));
 			Assert.Equal("", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122260033"));
 			Assert.Equal(3, ((ListView)Ui.Find(bg, "scListView1")).Items.Count);
@@ -76,12 +90,17 @@ namespace Renlera.Tests
 			Assert.Equal("", Down.Open(bg, no));
 			Assert.Equal("Renlera.COP.UI.CopEmbInput", Down.Current().GetType().FullName);
 			Assert.Equal("[变更] 未暂存", Down.Current().Title);
+			using (new Biz("ModQryItm"))
+				Assert.Equal(FAILED, Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122260033"));
+			Assert.Equal(0, ((ListView)Ui.Find(bg, "scListView1")).Items.Count);
 		}
 
 		[Fact]
 		public void DeclChangeByDeclarantCardSavedThenDownloadedAgainIsRefused()
 		{
 			BaseUserControl bg = Ui.Open("Renlera.COP.UI.CopDeclInputBg", null);
+			using (new Biz("ModDeclQryItm"))
+				Assert.Equal(FAILED, Down.Lookup(bg, "rbDeclCo", "tDeclCo", "31220001"));
 			Assert.Equal("", Down.Lookup(bg, "rbDeclCo", "tDeclCo", "31220001"));
 			BaseUserControl editor = Down.Current();
 			Assert.Equal("Renlera.COP.UI.CopDeclInput", editor.GetType().FullName);
@@ -89,6 +108,8 @@ namespace Renlera.Tests
 			Assert.Equal("000000000000500001", Box(editor, "textBoxOP_SEQ_NO"));
 			Assert.Equal("王芳", Box(editor, "textBoxDECL_NAME"));
 			Assert.Contains("暂存成功", Save(editor));
+			using (new Biz("ModDeclQryItm"))
+				Assert.Equal(FAILED, Down.Lookup(bg, "rbDeclCo", "tDeclCo", "31220001"));
 
 			BaseUserControl screen = Ui.Open("Renlera.COP.UI.CopQPDclDown", null);
 			Assert.Equal("", Down.Lookup(screen, "rbDeclCo", "tDeclCo", "31220001"));
