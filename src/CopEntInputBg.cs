@@ -486,7 +486,8 @@ namespace Renlera.COP.UI
 							MessageBox.Show("此数据入库失败，不能变更！");
 							break;
 						case "3":
-								 
+								 if(dt.Rows[i]["UNIT_CODE"].ToString()!=this.UnitCode)
+								 {MessageBox.Show("此票数据正在变更！");break;}
 								 eArgs.AsmName="CopEntInput";
 								 eArgs.TypName="Renlera.COP.UI.CopEntInput";			
 								 eArgs.Parameter=new object[2]{dt.Rows[i]["pre_seq_no"],null};
