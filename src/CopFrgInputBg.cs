@@ -150,6 +150,7 @@ namespace Renlera.COP.UI
 			this.tEntSeqNo.Size = new System.Drawing.Size(150, 21);
 			this.tEntSeqNo.TabIndex = 3;
 			this.tEntSeqNo.Text = "";
+			this.tEntSeqNo.Enabled = false;
 			this.tEntSeqNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tEntSeqNo_KeyDown);
 			// 
 			// rbEntSeqNo
