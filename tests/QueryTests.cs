@@ -72,7 +72,8 @@ namespace Renlera.Tests
 		}
 
 		/// <summary>
-		/// 存一套单据，查询，结果应恰为 expected 所列各票（NAMES 的下标）；editor 为“录入界面类型|标题片段”时双击打开它
+		/// 存一套单据，查询，结果应恰为 expected 所列各票（NAMES 的下标）；editor 为“录入界面类型|标题片段”时双击打开它。
+		/// 查询调用失败时（首次及查到之后）报错且不列出任何单据
 		/// </summary>
 		private static void Check(string billType, string typName, string status, string field, string op, string value, string expected, string editor)
 		{
@@ -85,8 +86,11 @@ namespace Renlera.Tests
 					ArrayList numbers = new ArrayList();
 					foreach (char i in expected)
 						numbers.Add(Records.Number(billType, i - '0'));
+					Assert.Equal(FAILED, Failed(screen, status, field, op, value));
 					Assert.Equal(numbers.ToArray(), Records.Query(screen, status, field, op, value).ToArray());
+					Assert.Equal(FAILED, Failed(screen, status, field, op, value));
 					if (editor == null) return;
+					Records.Query(screen, status, field, op, value);
 					BaseUserControl opened = Records.Open(screen);
 					Assert.Equal(editor.Split('|')[0], opened.GetType().FullName);
 					Assert.Contains(editor.Split('|')[1], opened.Title);
@@ -96,6 +100,20 @@ namespace Renlera.Tests
 					Records.Clean();
 				}
 			}
+		}
+
+		private const string FAILED = "|查询错误：测试：业务调用失败";
+
+		/// <summary>
+		/// 查询调用按返回码失败时查询；列表应为空，返回弹出的消息
+		/// </summary>
+		private static string Failed(BaseUserControl screen, string status, string field, string op, string value)
+		{
+			ArrayList shown = new ArrayList();
+			using (new Biz("query"))
+				Records.Query(screen, status, field, op, value, shown);
+			Assert.Equal(0, ((System.Windows.Forms.ListView)Ui.Find(screen, "listViewTh1")).Items.Count);
+			return string.Join(";", (string[])shown.ToArray(typeof(string)));
 		}
 	}
 }

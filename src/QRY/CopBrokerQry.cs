@@ -453,6 +453,7 @@ namespace Renlera.COP.UI.QRY
 
 			qrycon_build();//设置查询范围
 			initdata();
+			if(dt==null) return;
 			// UNIT_CODE is the last selected column of both query forms, so this filter narrows
 			// the view to the company code a second time on the client side.
 			dt.DefaultView.RowFilter="UNIT_CODE='"+base.Cop_Code+"'";
@@ -610,10 +611,17 @@ namespace Renlera.COP.UI.QRY
 			try
 			{
 				object[] tt=Renlera.Common.Mapping.DealBiz("query",new object[]{str_query});
-				// dt is replaced only when the first result element is 0. Otherwise the previous
-				// table, possibly null, stays in place.
+				// dt is replaced only when the first result element is 0. Otherwise the error is
+				// shown, dt is dropped and the list emptied, so the click handler stops.
 				if((int)tt[0]==0)
 					dt=(DataTable)tt[1];
+				else
+				{
+					MessageBox.Show("查询错误："+tt[1]);
+					dt=null;
+					this.listViewTh1.DataSource=null;
+					this.groupBox3.Text="查询结果";
+				}
 			}
 			catch(Exception ex)
 			{

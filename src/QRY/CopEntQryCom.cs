@@ -442,6 +442,7 @@ namespace Renlera.COP.UI.QRY
 			listcon();
 			qrycon_build();
 			initdata();
+			if(this.dt==null) return;
 			this.dt.DefaultView.RowFilter=("UNIT_CODE='"+this.Cop_Code+"'");   
 			this.groupBox3.Text = "查询结果    共("+this.dt.DefaultView.Count.ToString()+")条记录";
 			if(this.dt.DefaultView.Count<1)
@@ -604,6 +605,13 @@ namespace Renlera.COP.UI.QRY
 				object[] o=Renlera.Common.Mapping.DealBiz("query",new object[]{strsql});
 				if((int)o[0]==0)
 					this.dt = (System.Data.DataTable)o[1];
+				else
+				{
+					System.Windows.Forms.MessageBox.Show("查询错误："+o[1]);
+					this.dt = null;
+					this.listViewTh1.DataSource = null;
+					this.groupBox3.Text = "查询结果";
+				}
 			}
 			catch(Exception reerr)
 			{

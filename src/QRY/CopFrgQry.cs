@@ -449,6 +449,7 @@ namespace Renlera.COP.UI.QRY
 			listcon();                      //队列转化
 			qrycon_build();                 //建立查询语句
 			initdata();                     // 初始数据（查询）
+			if (dt == null) return;
 			dt.DefaultView.RowFilter ="UNIT_CODE='"+base.Cop_Code+"'";
 			groupBox3.Text="查询结果"+"    共("+dt.DefaultView.Count.ToString()+")条记录";
 			if (dt.DefaultView.Count < 1)
@@ -576,6 +577,13 @@ namespace Renlera.COP.UI.QRY
 				obj=Renlera.Common.Mapping.DealBiz("query",new object[]{sql});
 				if (((int)obj[0] )==0)
 					dt = (DataTable)(obj[1]);
+				else
+				{
+					System.Windows.Forms.MessageBox.Show("查询错误："+obj[1]);
+					dt = null;
+					listViewTh1.DataSource = null;
+					groupBox3.Text = "查询结果";
+				}
 			}
 			catch (Exception ex)
 			{

@@ -71,6 +71,14 @@ namespace Renlera.Tests
 		/// </summary>
 		public static ArrayList Query(BaseUserControl screen, string status, string field, string op, string value)
 		{
+			return Query(screen, status, field, op, value, new ArrayList());
+		}
+
+		/// <summary>
+		/// 同上；开始查找时弹出的各消息“标题|正文”加入 shown
+		/// </summary>
+		public static ArrayList Query(BaseUserControl screen, string status, string field, string op, string value, ArrayList shown)
+		{
 			foreach (Control c in Ui.Find(screen, "groupBox4").Controls)
 				((RadioButton)c).Checked = c.Text == status;
 			ComboBox fields = (ComboBox)Ui.Find(screen, "comboBox1");
@@ -80,7 +88,7 @@ namespace Renlera.Tests
 			Ui.Find(screen, "textBox1").Text = value;
 			((Button)Ui.Find(screen, "Btclearcon")).PerformClick();
 			((Button)Ui.Find(screen, "Btaddcon")).PerformClick();
-			Ui.Answer(delegate { ((Button)Ui.Find(screen, "Btbgnqry")).PerformClick(); });
+			shown.AddRange(Ui.Answer(delegate { ((Button)Ui.Find(screen, "Btbgnqry")).PerformClick(); }));
 			ArrayList numbers = new ArrayList();
 			foreach (ListViewItem item in ((ListView)Ui.Find(screen, "listViewTh1")).Items)
 				if (item.Text.StartsWith(PREFIX)) numbers.Add(item.Text);
