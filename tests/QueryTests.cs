@@ -61,6 +61,14 @@ namespace Renlera.Tests
 			Check("120", "Renlera.COP.UI.QRY.CopBrokerQry", "驳回未通过", "姓名", "包含", "退", "3", "Renlera.COP.UI.CopDeclInput|驳回退单");
 		}
 
+		// 值中含运算符或字段名的文字时仍按原文比较
+		[Fact]
+		public void ValueWithOperatorWordsAndFieldCaptionIsMatchedAsText()
+		{
+			Check("030", "Renlera.COP.UI.QRY.CopEntQryCom", "预录入已申报", "企业名称", "等于", Records.NAMES[1], "1", null);
+			Check("031", "Renlera.COP.UI.QRY.CopFrgQry", "预录入已申报", "企业名称", "包含", "包含企业名称", "1", null);
+		}
+
 		[Fact]
 		public void EmptyConditionIsRefused()
 		{

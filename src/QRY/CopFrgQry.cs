@@ -525,31 +525,37 @@ namespace Renlera.COP.UI.QRY
 		private string sqlfromcode(string code)           //转换条件表达式
 		{
 			string[] popstr={"预录入号","A.PRE_SEQ_NO","企业编码","A.REG_CO_CGAC","企业简称","A.NAME_CGAC","企业名称","A.NAME_SAIC"};
-			for (int i=0;i<popstr.Length;i++) code=code.Replace(popstr[i],popstr[++i]);
+			int k=0;    //字段名之后是运算符，再后是值
+			for (int i=0;i<popstr.Length;i+=2)
+				if (code.StartsWith(popstr[i]))
+				{
+					code=popstr[i+1]+code.Substring(popstr[i].Length);
+					k=popstr[i+1].Length;
+				}
 			string result="";
-			if (code.IndexOf("等于")>0)
+			if (code.IndexOf("等于")==k)
 			{
-				result=code.Replace("等于","='");
+				result=code.Substring(0,k)+"='"+code.Substring(k+"等于".Length);
 				result+="'";
 				return result;
 
 			}
-			if (code.IndexOf("包含")>0)
+			if (code.IndexOf("包含")==k)
 			{
-				result=code.Replace("包含"," like '%");
+				result=code.Substring(0,k)+" like '%"+code.Substring(k+"包含".Length);
 				result+="%'";
 				return result;
 			
 			}
-			if (code.IndexOf("以...开头")>0)
+			if (code.IndexOf("以...开头")==k)
 			{
-				result=code.Replace("以...开头"," like '");
+				result=code.Substring(0,k)+" like '"+code.Substring(k+"以...开头".Length);
 				result+="%'";
 				return result;
 			}
-			if (code.IndexOf("以...结尾")>0)
+			if (code.IndexOf("以...结尾")==k)
 			{
-				result=code.Replace("以...结尾"," like  '%");
+				result=code.Substring(0,k)+" like  '%"+code.Substring(k+"以...结尾".Length);
 				result+="'";
 				return result;
 

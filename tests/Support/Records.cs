@@ -18,7 +18,7 @@ namespace Renlera.Tests
 	{
 		public const string OTHER_UNIT = "1111111111";
 		public static readonly string PREFIX = "QRY" + Db.BROKER.Substring(2);
-		public static readonly string[] NAMES = new string[] { "测试O'Brien草稿", "测试申报", "测试回执", "测试退单", "测试O'Brien通过", "测试O'Brien他单位" };
+		public static readonly string[] NAMES = new string[] { "测试O'Brien草稿", "测试申报包含企业名称", "测试回执", "测试退单", "测试O'Brien通过", "测试O'Brien他单位" };
 
 		/// <summary>
 		/// 第 i 票的预录入号（i 为 NAMES 的下标）
