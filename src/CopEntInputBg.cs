@@ -305,10 +305,10 @@ namespace Renlera.COP.UI
 			try
 			{
 				object[] list=Mapping.DealBiz("ModQryItm",new object[]{userParam,"0"});
-				// dt is only replaced when the status is 0. On any other status, dt keeps the
-				// table from the previous query, and that table is what gets checked below.
 				if((int)list[0]==0)
 					dt =(DataTable)list[1];
+				else
+				{MessageBox.Show(list[1].ToString());scListView1.DataSource=null;return;}
 				if(dt==null)return;
 			}
 			catch(Exception ex)
@@ -486,7 +486,8 @@ namespace Renlera.COP.UI
 							MessageBox.Show("此数据入库失败，不能变更！");
 							break;
 						case "3":
-								 
+								 if(dt.Rows[i]["UNIT_CODE"].ToString()!=this.UnitCode)
+								 {MessageBox.Show("此票数据正在变更！");break;}
 								 eArgs.AsmName="CopEntInput";
 								 eArgs.TypName="Renlera.COP.UI.CopEntInput";			
 								 eArgs.Parameter=new object[2]{dt.Rows[i]["pre_seq_no"],null};

@@ -150,6 +150,7 @@ namespace Renlera.COP.UI
 			this.tEntSeqNo.Size = new System.Drawing.Size(150, 21);
 			this.tEntSeqNo.TabIndex = 3;
 			this.tEntSeqNo.Text = "";
+			this.tEntSeqNo.Enabled = false;
 			this.tEntSeqNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tEntSeqNo_KeyDown);
 			// 
 			// rbEntSeqNo
@@ -323,6 +324,12 @@ namespace Renlera.COP.UI
 					("ModQryItm", new object[2]{strPara,"2"});
 				if(((int)qOut[0]) == 0)
 					dt = (DataTable)qOut[1];
+				else
+				{
+					MessageBox.Show(qOut[1].ToString());
+					this.scListView1.DataSource = null;
+					return;
+				}
 			}
 			catch(System.Exception ex)
 			{

@@ -18,7 +18,7 @@ namespace Renlera.Tests
 	{
 		public const string OTHER_UNIT = "1111111111";
 		public static readonly string PREFIX = "QRY" + Db.BROKER.Substring(2);
-		public static readonly string[] NAMES = new string[] { "测试O'Brien草稿", "测试申报", "测试回执", "测试退单", "测试O'Brien通过", "测试O'Brien他单位" };
+		public static readonly string[] NAMES = new string[] { "测试O'Brien草稿", "测试申报包含企业名称", "测试回执", "测试退单", "测试O'Brien通过", "测试O'Brien他单位" };
 
 		/// <summary>
 		/// 第 i 票的预录入号（i 为 NAMES 的下标）
@@ -71,6 +71,14 @@ namespace Renlera.Tests
 		/// </summary>
 		public static ArrayList Query(BaseUserControl screen, string status, string field, string op, string value)
 		{
+			return Query(screen, status, field, op, value, new ArrayList());
+		}
+
+		/// <summary>
+		/// 同上；开始查找时弹出的各消息“标题|正文”加入 shown
+		/// </summary>
+		public static ArrayList Query(BaseUserControl screen, string status, string field, string op, string value, ArrayList shown)
+		{
 			foreach (Control c in Ui.Find(screen, "groupBox4").Controls)
 				((RadioButton)c).Checked = c.Text == status;
 			ComboBox fields = (ComboBox)Ui.Find(screen, "comboBox1");
@@ -80,7 +88,7 @@ namespace Renlera.Tests
 			Ui.Find(screen, "textBox1").Text = value;
 			((Button)Ui.Find(screen, "Btclearcon")).PerformClick();
 			((Button)Ui.Find(screen, "Btaddcon")).PerformClick();
-			Ui.Answer(delegate { ((Button)Ui.Find(screen, "Btbgnqry")).PerformClick(); });
+			shown.AddRange(Ui.Answer(delegate { ((Button)Ui.Find(screen, "Btbgnqry")).PerformClick(); }));
 			ArrayList numbers = new ArrayList();
 			foreach (ListViewItem item in ((ListView)Ui.Find(screen, "listViewTh1")).Items)
 				if (item.Text.StartsWith(PREFIX)) numbers.Add(item.Text);
