@@ -120,8 +120,10 @@ namespace Renlera.COP.UI
 
 			ret = Mapping.DealBiz(action,objs);
 			// STAT[0] holds the operation type code, STAT[1] the header state (Y draft, T
-			// rejected, Z stored), STAT[2] the processing flag, and STAT[3] the result text.
-			STAT = (string[])ret[1];
+			// rejected, Z stored), STAT[2] the processing flag, and STAT[3] the result text. On a
+			// failed query STAT keeps the blank array from clearForm4Add.
+			if ((int)ret[0] == 0)
+				STAT = (string[])ret[1];
 
 			if ((string)STAT[0] == "00")
 			{
@@ -152,11 +154,9 @@ namespace Renlera.COP.UI
 				// Drafts and rejected records are read from the pre-entry data ("PRE"). A stored
 				// record is read from "CUR".
 				retE = Mapping.DealBiz(actionE,objsE);
-				if ((int)retE[0] == 0)
-					entEntity = (CopEntEntity)retE[1];
-
-				if (entEntity != null)
+				if ((int)retE[0] == 0 && retE[1] != null)
 				{
+					entEntity = (CopEntEntity)retE[1];
 					Entity2View();
 
 					if ((string)STAT[2] == "U")
@@ -205,11 +205,9 @@ namespace Renlera.COP.UI
 				objsE[1] = "PRE";
 
 				retE = Mapping.DealBiz(actionE,objsE);
-				if ((int)retE[0] == 0)
-					entEntity = (CopEntEntity)retE[1];
-
-				if (entEntity != null)
+				if ((int)retE[0] == 0 && retE[1] != null)
 				{
+					entEntity = (CopEntEntity)retE[1];
 					Entity2View();
 
 					if ((string)STAT[2] == "U")
@@ -270,11 +268,9 @@ namespace Renlera.COP.UI
 				objsE[1] = "CUR";
 
 				retE = Mapping.DealBiz(actionE,objsE);
-				if ((int)retE[0] == 0)
-					entEntity = (CopEntEntity)retE[1];
-
-				if (entEntity != null)
+				if ((int)retE[0] == 0 && retE[1] != null)
 				{
+					entEntity = (CopEntEntity)retE[1];
 					// A null Parameter[1] opens a stored record read-only. A non-null value opens
 					// it as a change request, with the pre-entry number blanked so that save
 					// issues a new one.
@@ -706,6 +702,8 @@ namespace Renlera.COP.UI
 					retSeq = Mapping.DealBiz(action, new object[2]{"EMB",defaultValue["BGH_CODE"].ToString()});
 					if ((int)retSeq[0] == 0)
 					   PreSeqNo = (string)retSeq[1];
+					else
+					   PreSeqNo = "-1";
           //判定产生单号的值正确
           if (PreSeqNo == "-1")
           {

@@ -101,8 +101,10 @@ namespace Renlera.COP.UI
 
             // The status array comes back positional. [0] is the operation type code, [1] is the
             // record class (Y, T or Z), [2] is the processing state, and [3] is the result text
-            // shown in the title.
-            STAT = (string[])Renlera.Common.Mapping.DealBiz("QryStat", new object[] { PreSeqNo })[1];
+            // shown in the title. On a failed query STAT keeps the array from clearForm4Add.
+            object[] stat = Renlera.Common.Mapping.DealBiz("QryStat", new object[] { PreSeqNo });
+            if ((int)stat[0] == 0)
+                STAT = (string[])stat[1];
             switch (STAT[0])
             {
                 case "00":
@@ -125,15 +127,13 @@ namespace Renlera.COP.UI
             {
                 case "Y":
                     object[] objs = Renlera.Common.Mapping.DealBiz("qryByPreSeqNo", new object[] { PreSeqNo, "PRE" });
-                    // The entity is replaced only when the query reports 0. Otherwise the cleared
-                    // entity from clearForm4Add stays, so the null check below does not stop on a
-                    // failed query.
-                    if ((int)objs[0] == 0)
+                    // The entity is replaced only when the query reports 0 and returns a record.
+                    // Otherwise the cleared entity from clearForm4Add stays and nothing is shown.
+                    if ((int)objs[0] == 0 && objs[1] != null)
                     {
                         this.frgEntity = (CopEntEntity)objs[1];
                     }
-
-                    if (this.frgEntity == null)
+                    else
                     {
                         break;
                     }
@@ -175,12 +175,11 @@ namespace Renlera.COP.UI
                     break;
                 case "T":
                     objs = Renlera.Common.Mapping.DealBiz("qryByPreSeqNo", new object[] { PreSeqNo, "PRE" });
-                    if ((int)objs[0] == 0)
+                    if ((int)objs[0] == 0 && objs[1] != null)
                     {
                         this.frgEntity = (CopEntEntity)objs[1];
                     }
-
-                    if (this.frgEntity == null)
+                    else
                     {
                         break;
                     }
@@ -235,12 +234,11 @@ namespace Renlera.COP.UI
                     break;
                 case "Z":
                     objs = Renlera.Common.Mapping.DealBiz("qryByPreSeqNo", new object[] { PreSeqNo, "CUR" });
-                    if ((int)objs[0] == 0)
+                    if ((int)objs[0] == 0 && objs[1] != null)
                     {
                         this.frgEntity = (CopEntEntity)objs[1];
                     }
-
-                    if (this.frgEntity == null)
+                    else
                     {
                         break;
                     }
@@ -750,13 +748,15 @@ namespace Renlera.COP.UI
                 }
                 #endregion
 
-                // If the call does not return 0, PreSeqNo keeps its previous value, which
-                // clearForm4Add resets to empty. Only "-1" is reported as an error.
+                // If the call does not return 0, PreSeqNo becomes "-1", which is reported as an
+                // error.
                 object[] objs = Mapping.DealBiz("getCopSeqNo", new object[] { "FRG", defaultValue["BGH_CODE"].ToString() });
                 if ((int)objs[0] == 0)
                 {
                     PreSeqNo = (string)objs[1];
                 }
+                else
+                    PreSeqNo = "-1";
 
                 if (PreSeqNo == "-1")
                 {

@@ -117,9 +117,10 @@ namespace Renlera.COP.UI
 			PreSeqNo = Parameter[0].ToString();
 			// QryStat returns the state as STAT: [0] is the operation code, [1] the record family
 			// (Y pre-entry, T returned, Z entered), [2] the processing state and, for result
-			// states, [3] the result message.
+			// states, [3] the result message. On a failed query STAT keeps the blank array from
+			// clearForm4Add.
 			object[] result = Mapping.DealBiz("QryStat", new[] {PreSeqNo});
-			STAT = (string[]) result[1];
+			if ((int) result[0] == 0) STAT = (string[]) result[1];
 			switch (STAT[0])
 			{
 				case "00":
@@ -140,8 +141,8 @@ namespace Renlera.COP.UI
 				case "Y":
 				{
 					result = Mapping.DealBiz("qryByPreSeqNo", new[] {PreSeqNo, "PRE"});
-					if ((int) result[0] == 0) entEntity = (CopEntEntity) result[1];
-					if (entEntity == null) break;
+					if ((int) result[0] == 0 && result[1] != null) entEntity = (CopEntEntity) result[1];
+					else break;
 					Entity2View();
 					if (STAT[2] == "U")
 					{
@@ -181,8 +182,8 @@ namespace Renlera.COP.UI
 				case "T":
 				{
 					result = Mapping.DealBiz("qryByPreSeqNo", new[] {PreSeqNo, "PRE"});
-					if ((int) result[0] == 0) entEntity = (CopEntEntity) result[1];
-					if (entEntity == null) break;
+					if ((int) result[0] == 0 && result[1] != null) entEntity = (CopEntEntity) result[1];
+					else break;
 					Entity2View();
 					if (STAT[2] == "U")
 					{
@@ -237,8 +238,8 @@ namespace Renlera.COP.UI
 					// The Z family loads the "CUR" copy rather than "PRE"; every other family
 					// reads the pre-entry copy.
 					result = Mapping.DealBiz("qryByPreSeqNo", new[] {PreSeqNo, "CUR"});
-					if ((int) result[0] == 0) entEntity = (CopEntEntity) result[1];
-					if (entEntity == null) break;
+					if ((int) result[0] == 0 && result[1] != null) entEntity = (CopEntEntity) result[1];
+					else break;
 					if (STAT[2] == "G")
 					{
 						// A null second parameter opens the approved record read-only. Any other
@@ -753,8 +754,9 @@ namespace Renlera.COP.UI
 				{
 					object[] result1 = Mapping.DealBiz("getCopSeqNo", new[] {"ENT", defaultValue["BGH_CODE"].ToString()});
 					if ((int) result1[0] == 0) PreSeqNo = (string) result1[1];
-					// A PreSeqNo of "-1" signals that number generation failed. If getCopSeqNo
-					// itself returns non-zero, PreSeqNo keeps its earlier value.
+					else PreSeqNo = "-1";
+					// A PreSeqNo of "-1" signals that number generation failed, also when
+					// getCopSeqNo itself returns non-zero.
 					if (PreSeqNo == "-1")
 					{
 						MessageBox.Show("产生预录入号错误！");

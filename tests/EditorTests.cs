@@ -112,6 +112,26 @@ namespace Renlera.Tests
 			Assert.Equal(0, Db.Count(no));
 		}
 
+		/// <summary>
+		/// 取号失败时暂存提示错误、不存单据；查状态失败时按号码打开的是空白新记录
+		/// </summary>
+		private static void FailedCalls(string typName, string numberBox, string nameBox)
+		{
+			BaseUserControl screen = Open(typName, null);
+			string name = "取号失败" + Db.BROKER;
+			Set(screen, nameBox, name);
+			using (new Biz("getCopSeqNo"))
+				Assert.Equal("|产生预录入号错误！", Save(screen));
+			Assert.Equal("", Get(screen, numberBox));
+			Assert.Equal(0L, Db.Scalar("select count(*) from PRE_B_CUS_BASE where NAME_SAIC = @0", name));
+			Assert.Contains("暂存成功", Save(screen));
+			string no = Get(screen, numberBox);
+			using (new Biz("QryStat"))
+				Open(typName, new object[] { no, null });
+			Assert.Equal("[预录入表] 新记录", screen.Title);
+			Assert.Equal("", Get(screen, nameBox));
+		}
+
 		[Fact]
 		public void DeclSavesAndReopens()
 		{
@@ -121,18 +141,21 @@ namespace Renlera.Tests
 		[Fact]
 		public void FrgSavesAndReopens()
 		{
+			FailedCalls("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", "textBoxNAME_SAIC");
 			SaveAndReopen("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxNAME_SAIC", "外商测试公司", "textBoxADDRESS_SAIC", "上海市浦东新区" });
 		}
 
 		[Fact]
 		public void EmbSavesAndReopens()
 		{
+			FailedCalls("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", "textBoxName_Saic");
 			SaveAndReopen("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "外高桥测试公司", "textBoxContact_Tel", "021-87654321" });
 		}
 
 		[Fact]
 		public void TmpSavesAndReopens()
 		{
+			FailedCalls("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", "textBoxName_Saic");
 			SaveAndReopen("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "临时测试公司", "textBoxNote", "备注" });
 		}
 	}
