@@ -908,9 +908,10 @@ namespace Renlera.COP.UI
 					MessageBox.Show(emptyCheck);
 				else
 				{
-					// Order matters here. The message row is filled first, then the signature, and
-					// the send-queue row is added only after a valid signature, so an unsigned
-					// record is never queued.
+					// Order matters here. The input date is set first so that the signed text is the
+					// saved row, then the message row, then the signature, and the send-queue row is
+					// added only after a valid signature, so an unsigned record is never queued.
+					copEmbBase.cop_emb_base.DefaultView[0].Row["INPUT_DATE"]  = System.DateTime.Now;
 					fillMess("0");
 					fillSign(out info);
 					if (info == string.Empty)
@@ -921,7 +922,6 @@ namespace Renlera.COP.UI
 						// shown after a successful submit.
 						fillMqSend();
 
-						copEmbBase.cop_emb_base.DefaultView[0].Row["INPUT_DATE"]  = System.DateTime.Now;
 						copEmbBase.cop_emb_base.DefaultView[0].Row["CURE_ENT_FLAG"] = "3";
 
 						object[] ret        = null;
@@ -933,6 +933,8 @@ namespace Renlera.COP.UI
 							this.setBtnStatus("新增(N)修改(M)");
 							this.copEmbBase.Enabled = false;
 						}
+						else
+							MessageBox.Show("申报失败！");
 
 						copEmbBase.textBoxInput_Date.Value = copEmbBase.cop_emb_base.DefaultView[0].Row["INPUT_DATE"].ToString();
 					}

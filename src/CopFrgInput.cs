@@ -862,6 +862,9 @@ namespace Renlera.COP.UI
                     return;
                 }
 
+                // Declaring stamps a new input date before signing, so the signed text is the saved
+                // row; unlike tmpSave, it leaves INPUT_MAN unchanged.
+                copFrgBase.cop_frg_base.DefaultView[0].Row["INPUT_DATE"] = System.DateTime.Now;
                 fillMess("0");
                 fillSign(out info);
                 if (info == string.Empty)
@@ -870,9 +873,6 @@ namespace Renlera.COP.UI
                     return;
                 }
                 fillMqSend();
-                // Declaring stamps a new input date but, unlike tmpSave, leaves INPUT_MAN
-                // unchanged.
-                copFrgBase.cop_frg_base.DefaultView[0].Row["INPUT_DATE"] = System.DateTime.Now;
 
                 string func_name = "Save";
                 object[] objs = Renlera.Common.Mapping.DealBiz(func_name, new object[] { this.frgEntity });
@@ -884,6 +884,8 @@ namespace Renlera.COP.UI
                     this.Title = "[预录入表]  已申报发送中";
                     this.copFrgBase.Enabled = false;
                 }
+                else
+                    MessageBox.Show("申报失败！");
                 copFrgBase.textBoxINPUT_DATE.Text = copFrgBase.cop_frg_base.DefaultView[0].Row["INPUT_DATE"].ToString();
             }
         }

@@ -704,6 +704,8 @@ namespace Renlera.COP.UI
 					MessageBox.Show(str);
 				else
 				{
+					//申报时要更新海关入库时间，便于单证流程到海关；在加签之前，签名的数据即所存的数据
+					copTmpBase.cop_tmp_base.DefaultView[0].Row["INPUT_DATE"] = DateTime.Now;
 					//镇Sign, Message, MqSend
 					fillMess("0");
 					fillSign(out info);
@@ -713,8 +715,6 @@ namespace Renlera.COP.UI
 						// The MQ send row is filled only after a successful signature, so a failed
 						// signature never queues the record.
 						fillMqSend();
-						//申报时要更新海关入库时间，便于单证流程到海关
-						copTmpBase.cop_tmp_base.DefaultView[0].Row["INPUT_DATE"] = DateTime.Now;
 						object[] result = Mapping.DealBiz("Save", new object[] {entEntity});
 						if ((int) result[0] == 0)
 						{
@@ -723,6 +723,7 @@ namespace Renlera.COP.UI
 							setBtnStatus("新增(N)修改(M)");
 							copTmpBase.Enabled = false;
 						}
+						else MessageBox.Show("申报失败！");
 						// Runs even when Save fails, so the displayed input date shows the new
 						// timestamp anyway.
 						copTmpBase.textBoxInput_Date.Value = copTmpBase.cop_tmp_base.DefaultView[0].Row["INPUT_DATE"].ToString();

@@ -69,6 +69,7 @@ namespace Renlera.Tests
 				"textBoxACCO_BANKNM", "中国银行", "textBoxACCO_NO", "2002", "textBoxLAW_MAN", "孙八", "textBoxID_NUMBER", "310101199001011234",
 				"textBoxLAW_MAN_TEL", "021-55556666", "textBoxCONTAC_NAME", "周九", "textBoxCONTACT_TEL", "021-77778888",
 				"textBoxLICENSE_ID", "3101150000002", "textBoxSAIC_AVAIL_DATE", "20300101" });
+			Db.Scalar("update PRE_B_CUS_BASE set INPUT_DATE = '2020-01-02' where PRE_SEQ_NO = @0", no);
 			BaseUserControl screen = Ui.Open(typName, new object[] { no, null });
 			Declaring.WithoutKey(delegate
 			{
@@ -77,6 +78,7 @@ namespace Renlera.Tests
 			Assert.Equal("U", Declaring.State(no));
 			Assert.Equal(0L, Db.Scalar("select count(*) from MQ_B_SEND where PRE_SEQ_NO = @0", no));
 			Assert.Contains("申报成功", Declare(screen, DialogResult.OK));
+			Signed.Assert(screen, "frgEntity", "copEntBase", no);
 			Declaring.AssertDeclared(screen, typName, no, "031", "textBoxNAME_SAIC");
 		}
 
@@ -89,11 +91,13 @@ namespace Renlera.Tests
 			string typName = "Renlera.COP.UI.CopEmbInput";
 			string no = Declaring.Draft(typName, "textBoxPre_Seq_No", new string[] { "textBoxDep_Code_Chg", "2225", "textBoxReg_Date", "20200102",
 				"textBoxName_Saic", "外高桥测试公司", "textBoxAddress_Saic", "上海市浦东新区" });
+			Db.Scalar("update PRE_B_CUS_BASE set INPUT_DATE = '2020-01-02' where PRE_SEQ_NO = @0", no);
 			BaseUserControl screen = Ui.Open(typName, new object[] { no, null });
 			Assert.Contains("企业注册基本信息:\n[联系电话] 字段不能为空,请检查", Declare(screen, DialogResult.OK));
 			Assert.Equal("U", Declaring.State(no));
 			Declaring.Fill(screen, new string[] { "textBoxContact_Tel", "021-87654321" });
 			Assert.Contains("申报成功", Declare(screen, DialogResult.OK));
+			Signed.Assert(screen, "entEntity", "copEntBase", no);
 			Declaring.AssertDeclared(screen, typName, no, "032", "textBoxName_Saic");
 		}
 
@@ -106,8 +110,10 @@ namespace Renlera.Tests
 			string typName = "Renlera.COP.UI.CopTmpInput";
 			string no = Declaring.Draft(typName, "textBoxPre_Seq_No", new string[] { "textBoxDep_Code_Chg", "2200", "textBoxReg_Date", "20200102",
 				"textBoxName_Saic", "临时测试公司", "textBoxName_Cgac", "临时测试", "textBoxSaic_Avail_Date", "20300101" });
+			Db.Scalar("update PRE_B_CUS_BASE set INPUT_DATE = '2020-01-02' where PRE_SEQ_NO = @0", no);
 			BaseUserControl screen = Ui.Open(typName, new object[] { no, null });
 			Assert.Contains("申报成功", Declare(screen, DialogResult.OK));
+			Signed.Assert(screen, "entEntity", "copEntBase", no);
 			Db.Scalar("update MQ_B_SEND set STAT = 'E' where PRE_SEQ_NO = @0", no);
 			Db.Scalar("update MESS_B_ENT_STAT set DEAL_FLAG = 'T', NOTE = '名称有误' where PRE_SEQ_NO = @0", no);
 			Ui.Answer(delegate { Ui.Open(typName, new object[] { no, null }); });
