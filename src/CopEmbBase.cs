@@ -543,9 +543,9 @@ namespace Renlera.COP.UI
 
 		private void getCurrDate(object sender, System.EventArgs e)
 		{
-			// Uses the same status gate as the name check. Outside those statuses, entering the
-			// field overwrites the registration date with the current time.
-			if(CopEmbInput.STAT[2] == null || CopEmbInput.STAT[2] == "" ||"0,1,2,L,G".IndexOf(CopEmbInput.STAT[2]) == -1)
+			// Uses the same status gate as the name check. Outside those statuses, entering an
+			// empty field fills in the current time; a loaded or typed date is kept.
+			if(textBoxReg_Date.Text == "" && (CopEmbInput.STAT[2] == null || CopEmbInput.STAT[2] == "" ||"0,1,2,L,G".IndexOf(CopEmbInput.STAT[2]) == -1))
 				textBoxReg_Date.Value = DateTime.Now.ToString();
 		}
 

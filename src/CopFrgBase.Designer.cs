@@ -1794,7 +1794,7 @@ namespace Renlera.COP.UI
 
         private void getCurrDate(object sender, EventArgs e)
         {
-            if (CopFrgInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopFrgInput.STAT[2]) == -1)
+            if (this.textBoxREG_DATE.Text == "" && (CopFrgInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopFrgInput.STAT[2]) == -1))
                 this.textBoxREG_DATE.Value = System.DateTime.Now.ToString(); //注册时间
         }
 
@@ -1872,7 +1872,7 @@ namespace Renlera.COP.UI
 
         private void tNameCgac_Enter(object sender, System.EventArgs e)
         {
-            if (CopFrgInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopFrgInput.STAT[2]) == -1)
+            if (textBoxNAME_CGAC.Text == "" && (CopFrgInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopFrgInput.STAT[2]) == -1))
                 if (textBoxNAME_SAIC.Text.Trim().Length <= 15)
                     textBoxNAME_CGAC.Text = textBoxNAME_SAIC.Text.Trim();
                 else

@@ -572,10 +572,10 @@ namespace Renlera.COP.UI
 
 		private void getCurrDate(object sender,System.EventArgs e)
 		{
-			// The registration date is overwritten with the current time on entry only when
-			// STAT[2] is null, empty or not one of the codes 0, 1, 2, L or G; for those codes the stored
-			// date is kept.
-			if (CopTmpInput.STAT[2] == null || CopTmpInput.STAT[2] == "" || "0,1,2,L,G".IndexOf(CopTmpInput.STAT[2]) == -1) 
+			// An empty registration date is filled with the current time on entry only when
+			// STAT[2] is null, empty or not one of the codes 0, 1, 2, L or G; a loaded or typed
+			// date is always kept.
+			if (this.textBoxReg_Date.Text == "" && (CopTmpInput.STAT[2] == null || CopTmpInput.STAT[2] == "" || "0,1,2,L,G".IndexOf(CopTmpInput.STAT[2]) == -1)) 
 				this.textBoxReg_Date.Value = DateTime.Now.ToString();
 		}
 
@@ -661,13 +661,15 @@ namespace Renlera.COP.UI
 		}
 
 		/// <summary>
-		/// Each time the customs name box is entered, it is refilled from the trimmed business name
+		/// When the customs name box is entered empty, it is filled from the trimmed business name
 		/// and cut to 15 characters, even though the box allows 30. A 20-character business name
-		/// yields its first 15. Any edits the user made earlier are replaced.
+		/// yields its first 15. A name already in the box is kept.
 		/// </summary>
 		private void tNameCgac_Enter(object sender, System.EventArgs e)
 		{
 			//工商注册数据先写入海关名称字段，用户觉得不合适再更改
+			if(textBoxName_Cgac.Text != "")
+				return;
 			if(textBoxName_Saic.Text.Trim().Length<=15)
 				textBoxName_Cgac.Text = textBoxName_Saic.Text.Trim();
 			else

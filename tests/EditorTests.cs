@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Renlera.Framework;
 using Xunit;
@@ -107,7 +108,10 @@ namespace Renlera.Tests
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 			Assert.Equal(no, Get(screen, numberBox));
 			for (int i = 0; i < fields.Length; i += 2)
+			{
+				typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find(screen, fields[i]), new object[] { EventArgs.Empty });
 				Assert.Equal(fields[i + 1], Get(screen, fields[i]));
+			}
 			Ui.Answer(delegate { Ui.Press(screen, "删除"); }, DialogResult.Yes, DialogResult.OK);
 			Assert.Equal(0, Db.Count(no));
 		}
@@ -142,21 +146,21 @@ namespace Renlera.Tests
 		public void FrgSavesAndReopens()
 		{
 			FailedCalls("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", "textBoxNAME_SAIC");
-			SaveAndReopen("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxNAME_SAIC", "外商测试公司", "textBoxADDRESS_SAIC", "上海市浦东新区" });
+			SaveAndReopen("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxNAME_SAIC", "外商测试公司", "textBoxNAME_CGAC", "外商简称", "textBoxREG_DATE", "20200102", "textBoxADDRESS_SAIC", "上海市浦东新区" });
 		}
 
 		[Fact]
 		public void EmbSavesAndReopens()
 		{
 			FailedCalls("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", "textBoxName_Saic");
-			SaveAndReopen("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "外高桥测试公司", "textBoxContact_Tel", "021-87654321" });
+			SaveAndReopen("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "外高桥测试公司", "textBoxReg_Date", "20200102", "textBoxContact_Tel", "021-87654321" });
 		}
 
 		[Fact]
 		public void TmpSavesAndReopens()
 		{
 			FailedCalls("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", "textBoxName_Saic");
-			SaveAndReopen("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "临时测试公司", "textBoxNote", "备注" });
+			SaveAndReopen("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "临时测试公司", "textBoxName_Cgac", "临时简称", "textBoxReg_Date", "20200102", "textBoxNote", "备注" });
 		}
 	}
 }
