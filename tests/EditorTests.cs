@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Renlera.Framework;
 using Xunit;
@@ -135,9 +136,32 @@ namespace Renlera.Tests
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 			Assert.Equal(no, Get(screen, numberBox));
 			for (int i = 0; i < fields.Length; i += 2)
+			{
+				typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find(screen, fields[i]), new object[] { EventArgs.Empty });
 				Assert.Equal(fields[i + 1], Get(screen, fields[i]));
+			}
 			Ui.Answer(delegate { Ui.Press(screen, "删除"); }, DialogResult.Yes, DialogResult.OK);
 			Assert.Equal(0, Db.Count(no));
+		}
+
+		/// <summary>
+		/// 取号失败时暂存提示错误、不存单据；查状态失败时按号码打开的是空白新记录
+		/// </summary>
+		private static void FailedCalls(string typName, string numberBox, string nameBox)
+		{
+			BaseUserControl screen = Open(typName, null);
+			string name = "取号失败" + Db.BROKER;
+			Set(screen, nameBox, name);
+			using (new Biz("getCopSeqNo"))
+				Assert.Equal("|产生预录入号错误！", Save(screen));
+			Assert.Equal("", Get(screen, numberBox));
+			Assert.Equal(0L, Db.Scalar("select count(*) from PRE_B_CUS_BASE where NAME_SAIC = @0", name));
+			Assert.Contains("暂存成功", Save(screen));
+			string no = Get(screen, numberBox);
+			using (new Biz("QryStat"))
+				Open(typName, new object[] { no, null });
+			Assert.Equal("[预录入表] 新记录", screen.Title);
+			Assert.Equal("", Get(screen, nameBox));
 		}
 
 		[Fact]
@@ -173,19 +197,22 @@ namespace Renlera.Tests
 		[Fact]
 		public void FrgSavesAndReopens()
 		{
-			SaveAndReopen("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxNAME_SAIC", "外商测试公司", "textBoxADDRESS_SAIC", "上海市浦东新区" });
+			FailedCalls("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", "textBoxNAME_SAIC");
+			SaveAndReopen("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxNAME_SAIC", "外商测试公司", "textBoxNAME_CGAC", "外商简称", "textBoxREG_DATE", "20200102", "textBoxADDRESS_SAIC", "上海市浦东新区" });
 		}
 
 		[Fact]
 		public void EmbSavesAndReopens()
 		{
-			SaveAndReopen("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "外高桥测试公司", "textBoxContact_Tel", "021-87654321" });
+			FailedCalls("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", "textBoxName_Saic");
+			SaveAndReopen("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "外高桥测试公司", "textBoxReg_Date", "20200102", "textBoxContact_Tel", "021-87654321" });
 		}
 
 		[Fact]
 		public void TmpSavesAndReopens()
 		{
-			SaveAndReopen("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "临时测试公司", "textBoxNote", "备注" });
+			FailedCalls("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", "textBoxName_Saic");
+			SaveAndReopen("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "临时测试公司", "textBoxName_Cgac", "临时简称", "textBoxReg_Date", "20200102", "textBoxNote", "备注" });
 		}
 	}
 }
