@@ -145,9 +145,9 @@ namespace Renlera.Tests
 		}
 
 		/// <summary>
-		/// 取号失败时暂存提示错误、不存单据；查状态失败时按号码打开的是空白新记录
+		/// 取号失败时暂存提示错误、不存单据；failing 所列的查询（状态、单据）失败时按号码打开的是空白新记录
 		/// </summary>
-		private static void FailedCalls(string typName, string numberBox, string nameBox)
+		private static void FailedCalls(string typName, string numberBox, string nameBox, params string[] failing)
 		{
 			BaseUserControl screen = Open(typName, null);
 			string name = "取号失败" + Db.BROKER;
@@ -155,63 +155,43 @@ namespace Renlera.Tests
 			using (new Biz("getCopSeqNo"))
 				Assert.Equal("|产生预录入号错误！", Save(screen));
 			Assert.Equal("", Get(screen, numberBox));
-			Assert.Equal(0L, Db.Scalar("select count(*) from PRE_B_CUS_BASE where NAME_SAIC = @0", name));
+			Assert.Equal(0L, Db.Scalar("select (select count(*) from PRE_B_CUS_BASE where NAME_SAIC = @0) + (select count(*) from PRE_B_DECL_BASE where DECL_NAME = @0)", name));
 			Assert.Contains("暂存成功", Save(screen));
 			string no = Get(screen, numberBox);
-			using (new Biz("QryStat"))
-				Open(typName, new object[] { no, null });
-			Assert.Equal("[预录入表] 新记录", screen.Title);
-			Assert.Equal("", Get(screen, nameBox));
+			foreach (string biz in failing)
+			{
+				using (new Biz(biz))
+					Open(typName, new object[] { no, null });
+				Assert.Equal("[预录入表] 新记录", screen.Title);
+				Assert.Equal("", Get(screen, nameBox));
+			}
 		}
 
 		[Fact]
 		public void DeclSavesAndReopens()
 		{
+			FailedCalls("Renlera.COP.UI.CopDeclInput", "textBoxPRE_SEQ_NO", "textBoxDECL_NAME", "QryStat", "qryDecl");
 			SaveAndReopen("Renlera.COP.UI.CopDeclInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxDECL_NAME", "王五", "textBoxTEL_CODE", "021-12345678", "textBoxREG_DATE", "20200102" });
-		}
-
-		/// <summary>
-		/// 取不到预录入号时不暂存；查不到状态或单据时显示空白的新记录
-		/// </summary>
-		[Fact]
-		public void DeclSavesNothingWithoutNumberAndShowsNothingUnread()
-		{
-			string typName = "Renlera.COP.UI.CopDeclInput";
-			BaseUserControl screen = Open(typName, null);
-			Set(screen, "textBoxDECL_NAME", "王五");
-			using (new Biz("getCopSeqNo"))
-				Assert.Equal("|产生预录入号错误！", Save(screen));
-			Assert.Equal("[预录入表] 新记录", screen.Title);
-			Assert.Equal(0, Db.Count(""));
-			Assert.Contains("暂存成功", Save(screen));
-			string no = Get(screen, "textBoxPRE_SEQ_NO");
-			foreach (string biz in new string[] { "QryStat", "qryDecl" })
-			{
-				using (new Biz(biz))
-					Open(typName, new object[] { no, null });
-				Assert.Equal("[预录入表] 新记录", screen.Title);
-				Assert.Equal("", Get(screen, "textBoxDECL_NAME"));
-			}
 		}
 
 		[Fact]
 		public void FrgSavesAndReopens()
 		{
-			FailedCalls("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", "textBoxNAME_SAIC");
+			FailedCalls("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", "textBoxNAME_SAIC", "QryStat");
 			SaveAndReopen("Renlera.COP.UI.CopFrgInput", "textBoxPRE_SEQ_NO", new string[] { "textBoxNAME_SAIC", "外商测试公司", "textBoxNAME_CGAC", "外商简称", "textBoxREG_DATE", "20200102", "textBoxADDRESS_SAIC", "上海市浦东新区" });
 		}
 
 		[Fact]
 		public void EmbSavesAndReopens()
 		{
-			FailedCalls("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", "textBoxName_Saic");
+			FailedCalls("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", "textBoxName_Saic", "QryStat");
 			SaveAndReopen("Renlera.COP.UI.CopEmbInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "外高桥测试公司", "textBoxReg_Date", "20200102", "textBoxContact_Tel", "021-87654321" });
 		}
 
 		[Fact]
 		public void TmpSavesAndReopens()
 		{
-			FailedCalls("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", "textBoxName_Saic");
+			FailedCalls("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", "textBoxName_Saic", "QryStat");
 			SaveAndReopen("Renlera.COP.UI.CopTmpInput", "textBoxPre_Seq_No", new string[] { "textBoxName_Saic", "临时测试公司", "textBoxName_Cgac", "临时简称", "textBoxReg_Date", "20200102", "textBoxNote", "备注" });
 		}
 	}
