@@ -521,6 +521,8 @@ namespace Renlera.COP.UI
 						    MessageBox.Show("此数据入库失败，不能变更！");
 						    break;
 						case "3":
+						    if (this.dt.Rows[i]["UNIT_CODE"].ToString() != UnitCode)
+						    { MessageBox.Show("此票数据正在变更！"); break; }
 						    ce.AsmName = "CopEntInput"; 
 						    ce.TypName = "Renlera.COP.UI.CopDeclInput";
 						    ce.Parameter = new object[2]; 

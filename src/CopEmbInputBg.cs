@@ -512,6 +512,8 @@ namespace Renlera.COP.UI
 							MessageBox.Show("此数据入库失败，不能变更！");
 							break;
 						case "3":
+							if(dt.Rows[i]["UNIT_CODE"].ToString() !=this.UnitCode)
+							{MessageBox.Show("此票数据正在变更！");break;}
 							args.AsmName="CopEntInput";
 							args.TypName="Renlera.COP.UI.CopEmbInput";
 							args.Parameter=new Object[2];

@@ -492,6 +492,8 @@ namespace Renlera.COP.UI
 							MessageBox.Show("此数据入库失败，不能变更！");
 							break;
 						case "3":
+							if(dt.Rows[i]["UNIT_CODE"].ToString() != UnitCode)
+							{MessageBox.Show("此票数据正在变更！");break;}
 							ea.AsmName = "CopEntInput";
 							ea.TypName = "Renlera.COP.UI.CopFrgInput";
 							ea.Parameter = new object[2] {

@@ -149,6 +149,34 @@ namespace Renlera.Tests
 		}
 
 		/// <summary>
+		/// 本单位与另一单位都在变更同一备案：列出两票，双击另一单位的一票不打开
+		/// </summary>
+		[Theory]
+		[InlineData("Renlera.COP.UI.CopFrgInputBg", "031", "rbRegCoCgac", "tRegCoCgac", "3122990077")]
+		[InlineData("Renlera.COP.UI.CopEmbInputBg", "032", "rbRegCoCgac", "tRegCoCgac", "3122990077")]
+		[InlineData("Renlera.COP.UI.CopDeclInputBg", "120", "rbDeclCo", "tDeclCo", "31229977")]
+		public void ListedChangeOfAnotherUnitIsNotOpened(string typName, string billType, string radio, string box, string key)
+		{
+			BaseUserControl bg = Ui.Open(typName, null);
+			foreach (string unit in new string[] { bg.Cop_Code, Records.OTHER_UNIT })
+			{
+				CopEntEntity change = new CopEntEntity();
+				DataTable table = billType == "120" ? change.copDeclBase : change.copEntBase;
+				DataRow row = table.NewRow();
+				row["PRE_SEQ_NO"] = unit.Substring(0, 3) + Db.BROKER;
+				row[billType == "120" ? "DECL_CARD" : "REG_CO_CGAC"] = key;
+				row["UNIT_CODE"] = unit;
+				table.Rows.Add(row);
+				change.copMess.Rows.Add(new object[] { row["PRE_SEQ_NO"], billType, "20", "Y", "", unit });
+				Assert.Equal(0, (int)Mapping.DealBiz("Save", change)[0]);
+			}
+			Assert.Equal("", Down.Lookup(bg, radio, box, key));
+			Assert.Equal(2, ((ListView)Ui.Find(bg, "scListView1")).Items.Count);
+			Assert.Equal("|此票数据正在变更！", Down.Open(bg, Records.OTHER_UNIT.Substring(0, 3) + Db.BROKER));
+			Assert.Same(bg, Down.Current());
+		}
+
+		/// <summary>
 		/// 下载服务对企业查询的应答
 		/// </summary>
 		private static string Reply(string cgac)
