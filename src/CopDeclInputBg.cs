@@ -66,7 +66,8 @@ namespace Renlera.COP.UI
 			OperName=this.Operator_Name;
 
 			this.scListView1.Visible = false;
-			this.rbDeclCo.Select();
+			this.rbDeclCo.Checked = true;
+			rbCheckChange(this.rbDeclCo, EventArgs.Empty);
 			
 			// Clearing and rebinding the table empties the result list left from an earlier visit.
 			if (dt!=null)

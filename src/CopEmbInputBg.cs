@@ -63,7 +63,8 @@ namespace Renlera.COP.UI
 			OperCode=Operator_Code;
 			OperName=Operator_Name;
 			this.scListView1.Visible=false;
-			this.rbRegCoCgac.Select();
+			this.rbRegCoCgac.Checked=true;
+			rbCheckedChange(this.rbRegCoCgac,EventArgs.Empty);
 			if(dt!=null)
 			{
 				dt.Clear();

@@ -62,7 +62,8 @@ namespace Renlera.COP.UI
 			OperName=this.Operator_Name;
 			
 			this.scListView1.Visible=false;
-			this.rbRegCoCgac.Select();
+			this.rbRegCoCgac.Checked=true;
+			rbCheckedChange(this.rbRegCoCgac,EventArgs.Empty);
 			if(dt!=null)
 			{
 				dt.Clear();

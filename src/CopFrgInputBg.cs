@@ -52,7 +52,8 @@ namespace Renlera.COP.UI
 			OperName  = base.Operator_Name;
 			
 			this.scListView1.Visible = false;
-			this.rbRegCoCgac.Select();
+			this.rbRegCoCgac.Checked = true;
+			rbCheckChange(this.rbRegCoCgac, EventArgs.Empty);
 			
 			// Clears results left from an earlier search, so a reopened screen starts with an
 			// empty list.
@@ -150,7 +151,6 @@ namespace Renlera.COP.UI
 			this.tEntSeqNo.Size = new System.Drawing.Size(150, 21);
 			this.tEntSeqNo.TabIndex = 3;
 			this.tEntSeqNo.Text = "";
-			this.tEntSeqNo.Enabled = false;
 			this.tEntSeqNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tEntSeqNo_KeyDown);
 			// 
 			// rbEntSeqNo
