@@ -468,13 +468,12 @@ namespace Renlera.COP.UI.PRN
 					if (rtable.DefaultView.Count>0)
 					{
 						string[] strArr=new string[rtable.DefaultView.Count];
-						// TableToStringArr always reads row 0, so each pass builds the same
-						// string; the result holds the first investor repeated once per row.
+						// TableToStringArr reads row 0 only, so each pass reads its own row i.
 						for (int i=0;i<rtable.DefaultView.Count;i++)
 						{
 							string[] str=new string[this.TableToStringArr(rtable).Length];						
 							string str1="";
-							str=TableToStringArr(rtable);
+							for (int j=0;j<str.Length;j++) str[j]=rtable.DefaultView[i][j].ToString();
 							str[1]=Code2String("1","A",str[1]);
 							str[2]=Code2String("1","ICL",str[2]);
 							str1=Arr2String(str,splstr1);
@@ -766,7 +765,7 @@ namespace Renlera.COP.UI.PRN
 		//传入一个实体类，初始化，设置printDataType类型为Entity类型
 		//在同一个界面上出现多个打印窗口时用此方法，可直接获取但不保存企业类型
 		//作为该构造函数的补充，实体数据可能不全，但图表数据和企业数据必须有一个全，而不能全无
-		public CopPrintMod(CopEntEntity Entity, string[] Stat)
+		public CopPrintMod(CopEntEntity Entity, string[] Stat) : this()
 		{
 
 			// Whichever table is empty decides the mode: no declarant rows means company printing,
@@ -1124,9 +1123,12 @@ namespace Renlera.COP.UI.PRN
 				case "APP":
 				{	
 					rtable=EntEntity.copEntBase;
-					// The entity form of APP reads row 0 before checking the row count, so an
-					// empty copEntBase throws here rather than reaching the "查询打印数据失败" message
-					// below.
+					// Row 0 is read below, so an empty copEntBase is refused first.
+					if (rtable.DefaultView.Count<1)
+					{
+						System.Windows.Forms.MessageBox.Show("查询打印数据失败！");
+						return "";
+					}
 					if (rtable.DefaultView[0]["BROKER_TYPE"].ToString()=="0")
 					{
 						System.Windows.Forms.MessageBox.Show("无报关权！");
@@ -1274,8 +1276,7 @@ namespace Renlera.COP.UI.PRN
 						string[] strArrA=new string[7];
 						strArrA[0]=rtable.DefaultView[0]["DECL_NAME"].ToString();
 						// Fields 3 to 5 come from the "COP" registry values read in the
-						// parameterless constructor; constructors that take arguments do not run
-						// it, so defaultValue is empty there and these slots print "".
+						// parameterless constructor, which the entity constructor chains to.
 						strArrA[1]=rtable.DefaultView[0]["PRE_SEQ_NO"].ToString();
 						strArrA[2]=rtable.DefaultView[0]["OP_SEQ_NO"].ToString();
 
