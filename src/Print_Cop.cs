@@ -132,9 +132,15 @@ namespace Renlera.COP.UI
 
 		private void printPreviewDialog1_closed(object sender, EventArgs e)
 		{
-			// The preview dialog is disposed when it closes, so a second preview from the same
-			// instance would use a disposed form.
+			// The preview dialog is disposed when it closes; a new one, set up as in Init, serves
+			// the next preview from the same instance.
 			this.printPreviewDialog1.Dispose();
+			printPreviewDialog1=new PrintPreviewDialog();
+			printPreviewDialog1.ClientSize = new System.Drawing.Size(400, 300);
+			printPreviewDialog1.Document = printDocument1;
+			printPreviewDialog1.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			printPreviewDialog1.Closed += new EventHandler(printPreviewDialog1_closed);
+			printPreviewDialog1.Load += new EventHandler(printPreviewDialog1_load);
 		}
 
 		#endregion
@@ -261,8 +267,8 @@ namespace Renlera.COP.UI
 		public void print()
 		{
 			// This replaces the dialog, so Init must have run first for the dialog to get a
-			// document. For report-based flags the dialog is only a confirmation and its settings
-			// are not passed to PrintToPrinter.
+			// document. For report-based flags the printer, copies and pages chosen in the dialog
+			// are passed to the report.
 			this.InitPrint();
 			switch(prnFlag.ToUpper())
 			{
@@ -287,27 +293,42 @@ namespace Renlera.COP.UI
 				
 				case "ENTMES":
                     if (PrintDialog1.ShowDialog() != DialogResult.Cancel)
-                        (rep as Renlera.COP.UI.CopEntMes).PrintToPrinter(1, false, 0, 0);
+                    {
+                        (rep as Renlera.COP.UI.CopEntMes).PrintOptions.PrinterName = PrintDialog1.PrinterSettings.PrinterName;
+                        (rep as Renlera.COP.UI.CopEntMes).PrintToPrinter(PrintDialog1.PrinterSettings.Copies, PrintDialog1.PrinterSettings.Collate, PrintDialog1.PrinterSettings.FromPage, PrintDialog1.PrinterSettings.ToPage);
+                    }
 					break;
 				
 				case "MANMES":
                     if (PrintDialog1.ShowDialog() != DialogResult.Cancel)
-                        (rep as Renlera.COP.UI.CopManMes).PrintToPrinter(1, false, 0, 0);
+                    {
+                        (rep as Renlera.COP.UI.CopManMes).PrintOptions.PrinterName = PrintDialog1.PrinterSettings.PrinterName;
+                        (rep as Renlera.COP.UI.CopManMes).PrintToPrinter(PrintDialog1.PrinterSettings.Copies, PrintDialog1.PrinterSettings.Collate, PrintDialog1.PrinterSettings.FromPage, PrintDialog1.PrinterSettings.ToPage);
+                    }
 					break;
 
 				case "REPINFO":
                     if (PrintDialog1.ShowDialog() != DialogResult.Cancel)
-                        (rep as Renlera.COP.UI.CopRepInfo).PrintToPrinter(1, false, 0, 0);
+                    {
+                        (rep as Renlera.COP.UI.CopRepInfo).PrintOptions.PrinterName = PrintDialog1.PrinterSettings.PrinterName;
+                        (rep as Renlera.COP.UI.CopRepInfo).PrintToPrinter(PrintDialog1.PrinterSettings.Copies, PrintDialog1.PrinterSettings.Collate, PrintDialog1.PrinterSettings.FromPage, PrintDialog1.PrinterSettings.ToPage);
+                    }
 					break;
 				
 				case "MANAGERINFO":
                     if (PrintDialog1.ShowDialog() != DialogResult.Cancel)
-                        (rep as Renlera.COP.UI.CopManagerInfo).PrintToPrinter(1, false, 0, 0);
+                    {
+                        (rep as Renlera.COP.UI.CopManagerInfo).PrintOptions.PrinterName = PrintDialog1.PrinterSettings.PrinterName;
+                        (rep as Renlera.COP.UI.CopManagerInfo).PrintToPrinter(PrintDialog1.PrinterSettings.Copies, PrintDialog1.PrinterSettings.Collate, PrintDialog1.PrinterSettings.FromPage, PrintDialog1.PrinterSettings.ToPage);
+                    }
 					break;
 
 				case "DECLINFO":
                     if (PrintDialog1.ShowDialog() != DialogResult.Cancel)
-                        (rep as Renlera.COP.UI.CopDeclInfo).PrintToPrinter(1, false, 0, 0);
+                    {
+                        (rep as Renlera.COP.UI.CopDeclInfo).PrintOptions.PrinterName = PrintDialog1.PrinterSettings.PrinterName;
+                        (rep as Renlera.COP.UI.CopDeclInfo).PrintToPrinter(PrintDialog1.PrinterSettings.Copies, PrintDialog1.PrinterSettings.Collate, PrintDialog1.PrinterSettings.FromPage, PrintDialog1.PrinterSettings.ToPage);
+                    }
 					break;
 				
 				default:
@@ -589,16 +610,16 @@ namespace Renlera.COP.UI
 			Font font;
 			byte [] bstr=System.Text.Encoding.GetEncoding(54936).GetBytes(str);
 
-			// Integer division runs left to right, so a box narrower than 360 or shorter than
-			// appheight gives a capacity of 0 and skips this step. The 3/4 factor leaves spare
+			// Capacity is whole rows of appheight times the bytes per row (32 per 360 units of
+			// width at 16pt); a box shorter than appheight holds none. The 3/4 factor leaves spare
 			// room before 16pt is chosen.
-			if(rect.Width/360*rect.Height/appheight*32*3/4>bstr.Length)
+			if(rect.Height/appheight*rect.Width*32/360*3/4>bstr.Length)
 			{
 				this.drawSingleApp(g,str,rect);
 				
 				return 16;
 			}
-			else if(rect.Width/360*rect.Height/appheight*50*4/4>bstr.Length)
+			else if(rect.Height/appheight*rect.Width*50/360*4/4>bstr.Length)
 			{
 				font=new Font("黑体",10);
 				
@@ -613,7 +634,7 @@ namespace Renlera.COP.UI
 
 				return 10;
 			}
-			else if(rect.Width/360*rect.Height/appheight*62*5/4>bstr.Length)
+			else if(rect.Height/appheight*rect.Width*62/360*5/4>bstr.Length)
 			{
 				font=new Font("黑体",8);
 				
@@ -654,9 +675,9 @@ namespace Renlera.COP.UI
 				return rString;
 			}
 		
-			// One slot per full chunk plus one for the remainder. When a step backs off by one
-			// byte, some later bytes may be left after the last slot, and when the length divides
-			// exactly the last slot stays null.
+			// One slot per full chunk plus one for the remainder. When steps back off by one
+			// byte, bytes may be left after the last slot, and a slot is added for them below.
+			// When the length divides exactly the last slot is empty.
 			string[] strArr=new string[text.Length/leng+1];
 			string a="";
 			int q=0;
@@ -696,6 +717,12 @@ namespace Renlera.COP.UI
                 an+=a.Length;
 
 				strArr[i]=a;
+				if (i==strArr.Length-1 && q<text.Length && a!="")
+				{
+					string[] more=new string[strArr.Length+1];
+					strArr.CopyTo(more,0);
+					strArr=more;
+				}
 			}
 
 			return strArr;

@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using Renlera.COP;
+using Renlera.COP.UI;
 using Renlera.COP.UI.PRN;
 using Renlera.Common;
 using Xunit;
@@ -58,6 +59,18 @@ namespace Renlera.Tests
 			ent.copEntBase.Rows[0]["NAME_SAIC"] = "另一家公司";
 			Assert.NotEqual(Png(reg.Pages[0]), Png(Print(ent, APPROVED, 1, "").Pages[0]));
 
+			// 备注折成三行，每行都在汉字中间退一字节：末字仍要印出
+			string note = "A" + new string('中', 84) + "B" + new string('中', 42) + "C";
+			ent.copEntBase.Rows[0]["NOTE"] = note + "甲";
+			string first = Png(Print(ent, APPROVED, 1, "").Pages[0]);
+			ent.copEntBase.Rows[0]["NOTE"] = note + "乙";
+			Assert.NotEqual(first, Png(Print(ent, APPROVED, 1, "").Pages[0]));
+
+			// 同一对象再预览一次
+			Print_Cop twice = new Print_Cop(string.Join("####", reg.Data), "", "BASE");
+			Prn.Run(twice.preview, 0, "", DialogResult.OK);
+			Assert.Single(Prn.Run(twice.preview, 0, "", DialogResult.OK).Pages);
+
 			Hashtable saved = RegEdit.GetRegistry("COP");
 			Hashtable mode = new Hashtable();
 			try
@@ -67,6 +80,9 @@ namespace Renlera.Tests
 				Prn app = Print(ent, APPROVED, 4, "");
 				Assert.Equal("OnPrintPageAgentApp", app.Handler);
 				Assert.Equal(new string[] { "广州", "2012", "03", "15" }, new string[] { app.Data[1], app.Data[3], app.Data[4], app.Data[5] });
+				// 两栏一行的内容框（宽不足 360 的倍数）按宽算容量：80 字节用 8 号字印出
+				ent.copEntBase.Rows[0]["LICENSE_ID"] = new string('1', 80);
+				Assert.NotEqual(Png(app.Pages[0]), Png(Print(ent, APPROVED, 4, "").Pages[0]));
 				mode["BGH_MOD"] = "北京模式";
 				RegEdit.SetRegistry("COP", mode);
 				app = Print(ent, APPROVED, 4, "");
@@ -89,6 +105,23 @@ namespace Renlera.Tests
 			Assert.Equal("赵六", receipt.Texts["OPERNAME"]);
 			Assert.Equal("200000000000000002", receipt.Texts["PRESEQNO"]);
 			Assert.Equal("OP0001", receipt.Texts["DCSEQNO"]);
+			// 打印对话框里选的份数
+			Prn.Run(delegate { new CopPrintMod().print(decl, APPROVED); }, 3, "", DialogResult.OK, 2);
+			Assert.Equal(2, Prn.Copies());
+
+			Hashtable saved = RegEdit.GetRegistry("COP");
+			Hashtable day = new Hashtable();
+			try
+			{
+				day["BGH_DAY"] = "5";
+				RegEdit.SetRegistry("COP", day);
+				Assert.Equal("5", Prn.Run(delegate { new CopPrintMod(decl, APPROVED).print(); }, 3, "", DialogResult.Yes).Texts["WORKDAY"]);
+			}
+			finally
+			{
+				day["BGH_DAY"] = saved["BGH_DAY"];
+				RegEdit.SetRegistry("COP", day);
+			}
 
 			Prn info = Print(EntRecord("2"), APPROVED, 5, "1");
 			Assert.Equal("填表单位 (盖章):广州测试贸易", info.Texts["qz"]);

@@ -112,9 +112,29 @@ namespace CrystalDecisions.CrystalReports.Engine
 		}
 	}
 
+	/// <summary>
+	/// 打印选项：打印机名（空为默认打印机）
+	/// </summary>
+	public class PrintOptions
+	{
+		private string printerName = "";
+
+		public string PrinterName
+		{
+			get { return printerName; }
+			set { printerName = value; }
+		}
+	}
+
 	public class ReportDocument : Component
 	{
 		private ReportDefinition reportDefinition = new ReportDefinition();
+		private PrintOptions printOptions = new PrintOptions();
+
+		public PrintOptions PrintOptions
+		{
+			get { return printOptions; }
+		}
 
 		public virtual string ResourceName
 		{
@@ -128,11 +148,13 @@ namespace CrystalDecisions.CrystalReports.Engine
 		}
 
 		/// <summary>
-		/// 在默认打印机上印出各节已填的文本（一页；startPageN、endPageN 为 0 即全部）
+		/// 在 PrintOptions 所选（未选即默认）的打印机上印出各节已填的文本（一页；startPageN、endPageN 为 0 即全部）
 		/// </summary>
 		public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
 		{
 			PrintDocument doc = new PrintDocument();
+			if (printOptions.PrinterName != "")
+				doc.PrinterSettings.PrinterName = printOptions.PrinterName;
 			doc.DocumentName = ResourceName;
 			doc.PrinterSettings.Copies = (short)nCopies;
 			doc.PrinterSettings.Collate = collated;

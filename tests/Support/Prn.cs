@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Diagnostics;
 using System.Drawing.Printing;
+using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -25,12 +27,40 @@ namespace Renlera.Tests
 
 		public static Prn Run(MethodInvoker action, int option, string orderNo, DialogResult choice)
 		{
+			return Run(action, option, orderNo, choice, 1);
+		}
+
+		/// <summary>
+		/// 同上，打印对话框里份数填 copies
+		/// </summary>
+		public static Prn Run(MethodInvoker action, int option, string orderNo, DialogResult choice, int copies)
+		{
 			Prn seen = new Prn();
-			Ui.Handle(action, delegate(Form f) { return seen.Read(f, option, orderNo, choice); });
+			Ui.Handle(action, delegate(Form f) { return seen.Read(f, option, orderNo, choice, copies); });
 			return seen;
 		}
 
-		private DialogResult Read(Form f, int option, string orderNo, DialogResult choice)
+		/// <summary>
+		/// CUPS 打印机 PDF 上最近一个作业的份数（没有作业为 0）
+		/// </summary>
+		public static int Copies()
+		{
+			string test = Path.GetTempFileName();
+			File.WriteAllText(test, "{ OPERATION Get-Jobs GROUP operation-attributes-tag ATTR charset attributes-charset utf-8 ATTR language attributes-natural-language en ATTR uri printer-uri $uri ATTR keyword which-jobs all ATTR keyword requested-attributes job-id,copies }");
+			Process p = Process.Start(new ProcessStartInfo("ipptool", "-tv ipp://localhost/printers/PDF " + test) { UseShellExecute = false, RedirectStandardOutput = true });
+			string output = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			File.Delete(test);
+			int copies = 0, id = 0, last = 0;
+			foreach (Match m in Regex.Matches(output, @"(job-id|copies) \([^)]*\) = (\d+)"))
+			{
+				if (m.Groups[1].Value == "job-id") id = int.Parse(m.Groups[2].Value);
+				else if (id > last) { last = id; copies = int.Parse(m.Groups[2].Value); }
+			}
+			return copies;
+		}
+
+		private DialogResult Read(Form f, int option, string orderNo, DialogResult choice, int copies)
 		{
 			if (f is EntPrnUI || f is BrokerPrnUI)
 			{
@@ -64,7 +94,8 @@ namespace Renlera.Tests
 			}
 			if (f.GetType().Name == "DialogForm")
 			{
-				// 打印对话框：如用户一样按“确定”
+				// 打印对话框：如用户一样填份数、按“确定”
+				((NumericUpDown)FindCopies(f)).Value = copies;
 				((Button)f.AcceptButton).PerformClick();
 				return DialogResult.OK;
 			}
@@ -76,6 +107,20 @@ namespace Renlera.Tests
 			}
 			Messages.Add(f.Text + "|" + Ui.MessageText(f));
 			return DialogResult.OK;
+		}
+
+		/// <summary>
+		/// 打印对话框里唯一的数字框：份数
+		/// </summary>
+		private static Control FindCopies(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (c is NumericUpDown) return c;
+				Control found = FindCopies(c);
+				if (found != null) return found;
+			}
+			return null;
 		}
 	}
 }
