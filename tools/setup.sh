@@ -19,11 +19,11 @@ $SUDO mariadb -e "CREATE DATABASE IF NOT EXISTS cop CHARACTER SET utf8mb4; CREAT
 if [ -f db/schema.sql ]; then
 	mariadb -ucop -pcop cop < db/schema.sql
 fi
-# 打印：CUPS 与一台 PDF 打印机（预览与打印都要有效的打印机；PDF 印到 ~/PDF）
-for p in cups printer-driver-cups-pdf; do
+# 打印：CUPS 与一台 PDF 打印机（预览与打印都要有效的打印机；PDF 印到 ~/PDF）；测试以 ipptool 查打印作业
+for p in cups printer-driver-cups-pdf cups-ipp-utils; do
 	if ! dpkg -s "$p" >/dev/null 2>&1; then
 		$SUDO apt-get update -qq
-		DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq --no-install-recommends cups printer-driver-cups-pdf >/dev/null
+		DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq --no-install-recommends cups printer-driver-cups-pdf cups-ipp-utils >/dev/null
 		break
 	fi
 done
