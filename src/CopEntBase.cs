@@ -1842,18 +1842,19 @@ namespace Renlera.COP.UI
 		//注册时自动获取当前日期
 		private void getCurrDate(object sender, EventArgs e)
 		{
-			// The date is filled only when STAT[2] is null or does not occur in this list. IndexOf
-			// matches any substring, so "," or "0,1" also count as listed.
-			if( CopEntInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEntInput.STAT[2]) == -1 )
+			// An empty date is filled only when STAT[2] is null or does not occur in this list; a
+			// loaded or typed date is kept. IndexOf matches any substring, so "," or "0,1" also
+			// count as listed.
+			if( textBoxREG_DATE.Text == "" && (CopEntInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEntInput.STAT[2]) == -1) )
 				textBoxREG_DATE.Value = DateTime.Now.ToString(); 
 		}
 
 		//海关注册名称自动填写
 		private void getNameCgac(object sender, EventArgs e)
 		{
-			// The same status test as getCurrDate applies here. Under a listed status the user's
-			// own text is left alone.
-			if( CopEntInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEntInput.STAT[2]) == -1 )
+			// The same tests as getCurrDate apply here: an empty box only, and under a listed
+			// status the user's own text is left alone.
+			if( textBoxNAME_CGAC.Text == "" && (CopEntInput.STAT[2] == null || "0,1,2,L,G".IndexOf(CopEntInput.STAT[2]) == -1) )
 			{
 				// At most the first 15 characters of the trimmed registered name are copied. A
 				// 20-character name keeps characters 0 to 14.

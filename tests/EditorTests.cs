@@ -37,6 +37,14 @@ namespace Renlera.Tests
 		}
 
 		/// <summary>
+		/// 光标进入字段（引发其 Enter 事件）
+		/// </summary>
+		private static void Enter(Control screen, string name)
+		{
+			typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find(screen, name), new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>
 		/// 暂存，返回弹出的消息
 		/// </summary>
 		private static string Save(BaseUserControl screen)
@@ -56,6 +64,8 @@ namespace Renlera.Tests
 		{
 			BaseUserControl screen = Open("Renlera.COP.UI.CopEntInput", null);
 			Set(screen, "textBoxNAME_SAIC", "上海测试有限公司");
+			Set(screen, "textBoxNAME_CGAC", "上海测试");
+			Set(screen, "textBoxREG_DATE", "20200102");
 			Set(screen, "textBoxRG_FUND", "500");
 			Set(screen, "textBoxIN_RATIO", "30");
 			Control inv = Ui.Find(screen, "copEntInv");
@@ -72,6 +82,9 @@ namespace Renlera.Tests
 			Open("Renlera.COP.UI.CopEntInput", new object[] { no, null });
 			Assert.Equal("[预录入表] 已暂存", screen.Title);
 			Assert.Equal("上海测试有限公司", Get(screen, "textBoxNAME_SAIC"));
+			foreach (string box in new string[] { "textBoxNAME_CGAC", "textBoxREG_DATE" })
+				Enter(screen, box);
+			Assert.Equal("上海测试/20200102", Get(screen, "textBoxNAME_CGAC") + "/" + Get(screen, "textBoxREG_DATE"));
 			Assert.Equal("500", Get(screen, "textBoxRG_FUND"));
 			Assert.Equal(2, ((ListView)Ui.Find(inv, "lvInvList")).Items.Count);
 			Assert.Equal(2, ((ListView)Ui.Find(man, "lvManList")).Items.Count);
@@ -137,7 +150,7 @@ namespace Renlera.Tests
 			Assert.Equal(no, Get(screen, numberBox));
 			for (int i = 0; i < fields.Length; i += 2)
 			{
-				typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find(screen, fields[i]), new object[] { EventArgs.Empty });
+				Enter(screen, fields[i]);
 				Assert.Equal(fields[i + 1], Get(screen, fields[i]));
 			}
 			Ui.Answer(delegate { Ui.Press(screen, "删除"); }, DialogResult.Yes, DialogResult.OK);
