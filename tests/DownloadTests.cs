@@ -59,20 +59,6 @@ namespace Renlera.Tests
 			using (new Biz("ModQryItm"))
 				Assert.Equal(FAILED, Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122240011"));
 			Assert.Same(bg, Down.Current());
-
-			// 另一单位也在变更该企业：列出两票，双击另一单位的一票不打开
-			CopEntEntity other = new CopEntEntity();
-			other.copEntBase.Rows.Add(other.copEntBase.NewRow());
-			other.copEntBase.Rows[0]["PRE_SEQ_NO"] = "OTH" + Db.BROKER;
-			other.copEntBase.Rows[0]["ENT_SEQ_NO"] = "000000000000100001";
-			other.copEntBase.Rows[0]["REG_CO_CGAC"] = "3122240011";
-			other.copEntBase.Rows[0]["UNIT_CODE"] = Records.OTHER_UNIT;
-			other.copMess.Rows.Add(new object[] { "OTH" + Db.BROKER, "030", "20", "Y", "", Records.OTHER_UNIT });
-			Assert.Equal(0, (int)Mapping.DealBiz("Save", other)[0]);
-			Assert.Equal("", Down.Lookup(bg, "rbRegCoCgac", "tRegCoCgac", "3122240011"));
-			Assert.Equal(2, ((ListView)Ui.Find(bg, "scListView1")).Items.Count);
-			Assert.Equal("|此票数据正在变更！", Down.Open(bg, "OTH" + Db.BROKER));
-			Assert.Same(bg, Down.Current());
 		}
 
 		[Fact]
@@ -152,6 +138,7 @@ namespace Renlera.Tests
 		/// 本单位与另一单位都在变更同一备案：列出两票，双击另一单位的一票不打开
 		/// </summary>
 		[Theory]
+		[InlineData("Renlera.COP.UI.CopEntInputBg", "030", "rbRegCoCgac", "tRegCoCgac", "3122990077")]
 		[InlineData("Renlera.COP.UI.CopFrgInputBg", "031", "rbRegCoCgac", "tRegCoCgac", "3122990077")]
 		[InlineData("Renlera.COP.UI.CopEmbInputBg", "032", "rbRegCoCgac", "tRegCoCgac", "3122990077")]
 		[InlineData("Renlera.COP.UI.CopDeclInputBg", "120", "rbDeclCo", "tDeclCo", "31229977")]
