@@ -41,20 +41,26 @@ namespace Renlera.Tests
 		}
 
 		/// <summary>
-		/// 执行 action；其间弹出的每个模式窗口交给 answer，以其返回值关闭
+		/// 执行 action；其间弹出的每个模式窗口交给 answer（每个窗口一次），以其返回值关闭。
+		/// 已回答而仍开着、DialogResult 又为 None 的窗口（曾见一个消息框因此不关，测试挂住）再以同一返回值关闭
 		/// </summary>
 		public static void Handle(MethodInvoker action, FormAnswer answer)
 		{
-			ArrayList handled = new ArrayList();
+			Hashtable handled = new Hashtable();
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate(object sender, EventArgs e)
 			{
 				foreach (Form f in Application.OpenForms)
 				{
-					if (!f.Modal || handled.Contains(f)) continue;
-					handled.Add(f);
-					f.DialogResult = answer(f);
+					if (!f.Modal) continue;
+					if (handled.Contains(f))
+					{
+						if (f.DialogResult == DialogResult.None) f.DialogResult = (DialogResult)handled[f];
+						continue;
+					}
+					handled[f] = answer(f);
+					f.DialogResult = (DialogResult)handled[f];
 					break;
 				}
 			};
