@@ -34,7 +34,7 @@ namespace Renlera.Tests
 			return Ui.Find(screen, name).Text;
 		}
 
-		private const string FAILED = "|测试：业务调用失败";
+		private const string FAILED = "|" + Biz.MESSAGE;
 
 		[Fact]
 		public void EntChangeDownloadsSavesAsChangeAndReopensTheDraft()

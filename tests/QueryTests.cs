@@ -110,7 +110,7 @@ namespace Renlera.Tests
 			}
 		}
 
-		private const string FAILED = "|查询错误：测试：业务调用失败";
+		private const string FAILED = "|查询错误：" + Biz.MESSAGE;
 
 		/// <summary>
 		/// 查询调用按返回码失败时查询；列表应为空，返回弹出的消息

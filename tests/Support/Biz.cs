@@ -10,6 +10,11 @@ namespace Renlera.Tests
 	/// </summary>
 	public class Biz : IDisposable
 	{
+		/// <summary>
+		/// 失败的业务调用所带的消息
+		/// </summary>
+		public const string MESSAGE = "测试：业务调用失败";
+
 		private Hashtable methods;
 		private string name;
 		private object saved;
@@ -25,7 +30,7 @@ namespace Renlera.Tests
 
 		public static object[] Refuse(object[] args)
 		{
-			return new object[] { -1, "测试：业务调用失败" };
+			return new object[] { -1, MESSAGE };
 		}
 
 		public void Dispose()
