@@ -51,11 +51,16 @@ namespace Renlera.Tests
 			string output = p.StandardOutput.ReadToEnd();
 			p.WaitForExit();
 			File.Delete(test);
-			int copies = 0, id = 0, last = 0;
-			foreach (Match m in Regex.Matches(output, @"(job-id|copies) \([^)]*\) = (\d+)"))
+			// 各作业的属性之间以 "-- separator --" 分组，组内 job-id 与 copies 的先后不定
+			int copies = 0, last = 0;
+			foreach (string job in Regex.Split(output, "-- separator --"))
 			{
-				if (m.Groups[1].Value == "job-id") id = int.Parse(m.Groups[2].Value);
-				else if (id > last) { last = id; copies = int.Parse(m.Groups[2].Value); }
+				Match id = Regex.Match(job, @"job-id \([^)]*\) = (\d+)"), count = Regex.Match(job, @"copies \([^)]*\) = (\d+)");
+				if (id.Success && count.Success && int.Parse(id.Groups[1].Value) > last)
+				{
+					last = int.Parse(id.Groups[1].Value);
+					copies = int.Parse(count.Groups[1].Value);
+				}
 			}
 			return copies;
 		}
