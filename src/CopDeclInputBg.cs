@@ -5,7 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using System.Dynamic;
 
 using Renlera.Common;
 using Renlera.Framework;

@@ -12,8 +12,6 @@ using Renlera.Framework.BaseCommonControl;
 
 using Renlera.Common;
 
-using Renlera.COP.UI;
-
 
 namespace Renlera.COP.UI
 {

@@ -4,8 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using System.Web;
-using System.Web.Services;
 using Renlera.Framework;
 using Renlera.Framework.BaseCommonControl;
 using Renlera.Common;

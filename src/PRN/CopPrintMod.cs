@@ -4,7 +4,6 @@ using System.IO;
 using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Renlera.COP.UI.PRN;
 using Renlera.Common;
 using Renlera.Common.Data;
 
