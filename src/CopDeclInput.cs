@@ -474,7 +474,7 @@ namespace Renlera.COP.UI
 			copDeclBase.cop_decl_base = declEntity.copDeclBase;
 			copDeclBase.ShowDetails();
 
-			((Control)CommFunc.FindControl(copDeclBase.ControlList,"DEP_CODE_CHG")).Focus();//添加focus
+			CommFunc.FindControl(copDeclBase.ControlList,"DEP_CODE_CHG").Focus();//添加focus
 		}
 
 		protected void View2Entity()

@@ -123,24 +123,24 @@ namespace Renlera.COP.UI
 			if ((int)ret[0] == 0)
 				STAT = (string[])ret[1];
 
-			if ((string)STAT[0] == "00")
+			if (STAT[0] == "00")
 			{
 				this.copEmbBase.textBoxtOperType.Text = "新增";
 			}
-			if ((string)STAT[0] == "10")
+			if (STAT[0] == "10")
 			{
 				this.copEmbBase.textBoxtOperType.Text = "修改";
 			}
-			if ((string)STAT[0] == "20")
+			if (STAT[0] == "20")
 			{
 				this.copEmbBase.textBoxtOperType.Text = "变更";
 			}
-			if ((string)STAT[0] == "30")
+			if (STAT[0] == "30")
 			{
 				this.copEmbBase.textBoxtOperType.Text = "修改";
 			}
 			//根据预录入号的状态来设置控件的控制状态,表头是否有,表体是否有
-			if ((string)STAT[1] == "Y")	//暂存态，有表头数据
+			if (STAT[1] == "Y")	//暂存态，有表头数据
 			{
 				object[] retE = null;
 				string actionE = "qryByPreSeqNo";
@@ -157,7 +157,7 @@ namespace Renlera.COP.UI
 					entEntity = (CopEntEntity)retE[1];
 					Entity2View();
 
-					if ((string)STAT[2] == "U")
+					if (STAT[2] == "U")
 					{
 						this.Title = "[预录入表] 已暂存";
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
@@ -166,34 +166,34 @@ namespace Renlera.COP.UI
 					{
 						this.copEmbBase.Enabled = false;
 
-						if ((string)STAT[2] == "0")
+						if (STAT[2] == "0")
 						{
 							this.Title = "[预录入表]  已申报发送中";
 							this.setBtnStatus("新增(N)修改(M)");
 						}
-						if ((string)STAT[2] == "1")
+						if (STAT[2] == "1")
 						{
 							this.Title = "[预录入表]  等待回执中";
 							this.setBtnStatus("新增(N)修改(M)");
 						}
-						if ((string)STAT[2] == "2")
+						if (STAT[2] == "2")
 						{
 							// The result text is cut to 30 characters for the title. For example,
 							// a 45-character message shows only its first 30 characters.
-							string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 							this.Title = "[预录入表]  数据中心入库              处理结果： " + tmp;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
-						if ((string)STAT[2] == "L")
+						if (STAT[2] == "L")
 						{
-							string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 							this.Title = "[预录入表]  海关入库              处理结果： " + tmp;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 					}
 				}
 			}
-			else if ((string)STAT[1] == "T")	//驳回态
+			else if (STAT[1] == "T")	//驳回态
 			{
 				object[] retE = null;
 				string actionE = "qryByPreSeqNo";
@@ -208,55 +208,55 @@ namespace Renlera.COP.UI
 					entEntity = (CopEntEntity)retE[1];
 					Entity2View();
 
-					if ((string)STAT[2] == "U")
+					if (STAT[2] == "U")
 					{
-						string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 						this.Title = "[驳回退单] 已暂存              处理结果： " + tmp;
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
-					else if ((string)STAT[2] == "E")
+					else if (STAT[2] == "E")
 					{
-						string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 						this.Title = "[驳回退单] 海关退单              处理结果： " + tmp;
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
-					else if ((string)STAT[2] == "3")
+					else if (STAT[2] == "3")
 					{
-						string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 						this.Title = "[驳回退单] 数据中心退单              处理结果： " + tmp;
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
 					else
 					{
 						this.copEmbBase.Enabled = false;
-						if ((string)STAT[2] == "0")
+						if (STAT[2] == "0")
 						{
-							string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 							this.Title = "[驳回退单]  已申报发送中              处理结果： " + tmp;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
-						if ((string)STAT[2] == "1")
+						if (STAT[2] == "1")
 						{
-							string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 							this.Title = "[驳回退单]  等待回执中              处理结果： " + tmp;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
-						if ((string)STAT[2] == "2")
+						if (STAT[2] == "2")
 						{
-							string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 							this.Title = "[驳回退单]  数据中心入库              处理结果： " + tmp;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
-						if ((string)STAT[2] == "L")
+						if (STAT[2] == "L")
 						{
-							string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 							this.Title = "[驳回退单]  海关入库              处理结果： " + tmp;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 					}
 				}
 			}
-			else if ((string)STAT[1] == "Z")	//入主库态
+			else if (STAT[1] == "Z")	//入主库态
 			{
 				object[] retE = null;
 				string actionE = "qryByPreSeqNo";
@@ -272,15 +272,15 @@ namespace Renlera.COP.UI
 					// A null Parameter[1] opens a stored record read-only. A non-null value opens
 					// it as a change request, with the pre-entry number blanked so that save
 					// issues a new one.
-					if ((string)STAT[2] == "G" && Parameter[1] == null)
+					if (STAT[2] == "G" && Parameter[1] == null)
 					{
 						Entity2View();
-						string tmp = ((string)STAT[3]).Length > 30 ? ((string)STAT[3]).Substring(0, 30) : ((string)STAT[3]);
+						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
 						this.Title = "[入执法库] 海关审批通过              处理结果： " + tmp;
 						this.setBtnStatus("新增(N)修改(M)");
 						copEmbBase.Enabled = false;
 					}
-					if ((string)STAT[2] == "G" && Parameter[1] != null)
+					if (STAT[2] == "G" && Parameter[1] != null)
 					{
 						this.copEmbBase.textBoxtOperType.Text = "变更";
 						Entity2View();	//显示单证信息
@@ -288,7 +288,7 @@ namespace Renlera.COP.UI
 						this.Title = "[变更] 未暂存";
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)");
 					}
-					if ((string)STAT[2] == "U")
+					if (STAT[2] == "U")
 					{
 						this.copEmbBase.textBoxtOperType.Text = "变更";
 						Entity2View();	//显示单证信息

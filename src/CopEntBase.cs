@@ -1826,7 +1826,7 @@ namespace Renlera.COP.UI
 			else
 			{
 				//如果是自定义的文本框，则使用相应的方法
-				if(((Control)sender).GetType().IsSubclassOf(typeof(Renlera.Common.SmartControl.scTextBox)) || ((Control)sender).GetType()==typeof(Renlera.Common.SmartControl.scTextBox)) 
+				if(sender.GetType().IsSubclassOf(typeof(Renlera.Common.SmartControl.scTextBox)) || sender.GetType()==typeof(Renlera.Common.SmartControl.scTextBox)) 
 				{
 					((Control)sender).BackColor=Color.FromArgb(225,225,225);
 				}

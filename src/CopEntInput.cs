@@ -488,7 +488,7 @@ namespace Renlera.COP.UI
             
             this.copEntInv.ShowDetails(-1);
             this.copEntMan.ShowDetails(-1);
-            ((TextBox)CommFunc.FindControl(copEntBase.ControlList, "DEP_CODE_CHG")).Focus();
+            CommFunc.FindControl(copEntBase.ControlList, "DEP_CODE_CHG").Focus();
 
 
         }

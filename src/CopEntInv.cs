@@ -73,7 +73,7 @@ namespace Renlera.COP.UI
 			}
 			// ControlList is built after InitializeComponent, because it needs the controls to
 			// exist already.
-			ControlList=CommFunc.BuildList(this as Control);
+			ControlList=CommFunc.BuildList(this);
 			InitDataTable();
 		}
 

@@ -193,7 +193,7 @@ namespace Renlera.COP.UI
 																						  this.chRegCoCgac,
 																						  this.chNameSaic});
 			this.scListView1.ColumnSort = false;
-			this.scListView1.DataSource = (System.Data.DataTable) null;
+			this.scListView1.DataSource = null;
 			this.scListView1.FullRowSelect = true;
 			this.scListView1.GridLines = true;
 			this.scListView1.Location = new System.Drawing.Point(88, 264);

@@ -594,7 +594,7 @@ namespace Renlera.COP.UI
 			foreach (Control control in this.Controls)
 				if(control.GetType() == typeof(scTextBox) || control.GetType().IsSubclassOf(typeof(scTextBox)))
 					{((scTextBox)control).ReadOnly = true;
-					((Control)(scTextBox)control).BackColor = SystemColors.Control;}
+					control.BackColor = SystemColors.Control;}
 		}
 
 		public void Reset()

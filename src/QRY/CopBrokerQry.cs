@@ -606,7 +606,7 @@ namespace Renlera.COP.UI.QRY
 				str_query="select "+str_query2;
 
 			//添加查询范围
-			str_query=str_query+" from "+tabName+" where "+stat+strSql+" and E.UNIT_CODE='"+sqlliteral(Convert.ToString(base.Cop_Code))+"'";
+			str_query=str_query+" from "+tabName+" where "+stat+strSql+" and E.UNIT_CODE='"+sqlliteral(base.Cop_Code)+"'";
 
 			try
 			{

@@ -634,8 +634,8 @@ namespace Renlera.COP.UI.QRY
 			eventArgs.TypName="Renlera.COP.UI.CopEntInput";
 			eventArgs.Parameter=new object[2];
 			//第一个参数是企业的预录入号
-			((object[])eventArgs.Parameter)[0]=preSeqNo;
-			((object[])eventArgs.Parameter)[1]=null;
+			eventArgs.Parameter[0]=preSeqNo;
+			eventArgs.Parameter[1]=null;
 			OnLoadControlEvent(this,eventArgs);
 		}
 

@@ -607,8 +607,8 @@ namespace Renlera.COP.UI.QRY
 			evnt.AsmName = "CopEntInput";
 			evnt.TypName = inputTypName;
 			evnt.Parameter = new object[2];
-			((object[])evnt.Parameter)[0] = preSeqNo;
-			((object[])evnt.Parameter)[1] = null;
+			evnt.Parameter[0] = preSeqNo;
+			evnt.Parameter[1] = null;
 
 			OnLoadControlEvent(this, evnt);
 		
