@@ -664,7 +664,6 @@ namespace Renlera.COP.UI
 		/// <returns></returns>
 		public static string notNullFieldCheck(string op_flag,CopEntEntity entity)
 		{//检查非空字段的录入
-			string warnning="";
 			string strWarnning="";
 
 			// This comparison is case-sensitive and exact, unlike the switch in
@@ -681,9 +680,8 @@ namespace Renlera.COP.UI
 				strWarnning="企业注册基本信息:\n"+strWarnning;
 				strWarnning += "\n";
 			}
-            warnning = strWarnning;
 
-			return warnning;	
+			return strWarnning;	
 		}
 		public static string notNullFieldCheck1(string op_flag,DataTable head)
 		{			

@@ -332,7 +332,6 @@ namespace Renlera.COP.UI
 				string tem=defaultValue["BGH_CODE"].ToString();
 				
 				string retInfo=DownCopData();
-				DataTable downTable=new DataTable();
 				if(retInfo!=null)
 				{
 					// Split takes "$$" as a set of characters, so each single '$' is a separator
@@ -469,8 +468,7 @@ namespace Renlera.COP.UI
 				                    +"";
 			try
 			{
-				string returnStr=RefClient.DealServlet(moduleID,sqlID,paramStr,ref curLastReceiveTime);
-				return returnStr;
+				return RefClient.DealServlet(moduleID,sqlID,paramStr,ref curLastReceiveTime);
 			}
 			catch(Exception e)
 			{

@@ -1995,7 +1995,6 @@ namespace Renlera.COP.UI
 			int	s2_4 = 0;
 			int	s3_60 = 0;
 			int i = 0;
-			i = 0;
 			// The first seven characters must not contain "Z"; any "Z" there fails the check at
 			// once.
 			for (; i<7; i++) if (taxCode[i].ToString()=="Z") return false;
@@ -2079,8 +2078,7 @@ namespace Renlera.COP.UI
 		private void getSaicSysNo(object sender, System.EventArgs e)
 		{
 			// A 13-character value in the sender is left unchanged.
-			int	Lentax_Code = ((Renlera.Common.SmartControl.scTextBox)sender).Text.Length;
-			if (Lentax_Code == 13) return;
+			if (((Renlera.Common.SmartControl.scTextBox)sender).Text.Length == 13) return;
 
 			// Outside the listed statuses, the sender receives the trimmed taxpayer number from
 			// its seventh character on. An empty taxpayer number leaves it untouched.

@@ -1062,8 +1062,7 @@ namespace Renlera.COP.UI
             }
             if (ZZJGDM.Length != 0)
             {
-                bool flagCodeCheck = copEntBase.GBCodeCheck(ZZJGDM);
-                if (flagCodeCheck != true)
+                if (copEntBase.GBCodeCheck(ZZJGDM) != true)
                 {
                     MessageBox.Show("提示：\n[组织机构代码]的9位编码检查错误，请重试。");
                     this.copEntBase.textBoxSAIC_SYS_NO.Focus();
@@ -1219,9 +1218,7 @@ namespace Renlera.COP.UI
         /// </summary>
         protected CopEntEntity View2EntityTxt()
         {
-            CopEntEntity txtEntity1 = new CopEntEntity();
-
-            return txtEntity1;
+            return new CopEntEntity();
 
         }
        

@@ -408,8 +408,7 @@ namespace Renlera.COP.UI
 		/// </summary>
 		private void rbCheckedChange(object sender, System.EventArgs e)
 		{
-			String code = ((RadioButton)sender).Name;
-			switch(code){
+			switch(((RadioButton)sender).Name){
 				case "rbRegCoCgac":
 					tEntSeqNo.Enabled=false;
 					tSaicSysCo.Enabled=false;
@@ -449,13 +448,11 @@ namespace Renlera.COP.UI
 			string strParam="";
 			for(int i=0;i<userParam .Length;i++)
 				strParam+=userParam[i];
-			string Result;
 			try
 			{
 				// Any exception from the service is reported here and turned into null, and
 				// dataQuery then does nothing further.
-				Result=Renlera.REF.RefClient.DealServlet(businessName,methodName,strParam,ref userToken);
-				return Result;
+				return Renlera.REF.RefClient.DealServlet(businessName,methodName,strParam,ref userToken);
 			}
 			catch(Exception ex)
 			{

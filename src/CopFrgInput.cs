@@ -440,8 +440,7 @@ namespace Renlera.COP.UI
             // View2Entity land in frgEntity.
             copFrgBase.cop_frg_base = this.frgEntity.copEntBase;
             copFrgBase.ShowDetails();
-            Control control = CommFunc.FindControl(copFrgBase.ControlList, "DEP_CODE_CHG");
-            control.Focus();
+            CommFunc.FindControl(copFrgBase.ControlList, "DEP_CODE_CHG").Focus();
         }
         protected void View2Entity()
         {
@@ -678,8 +677,7 @@ namespace Renlera.COP.UI
             {
                 try
                 {
-                    string func_name = "delete";
-                    object[] objs = Mapping.DealBiz(func_name, new object[] { this.frgEntity });
+                    object[] objs = Mapping.DealBiz("delete", new object[] { this.frgEntity });
 
                     if ((int)objs[0] == 0)
                     {
@@ -790,8 +788,7 @@ namespace Renlera.COP.UI
                 if (this.frgEntity.copMqSend.Rows.Count > 0)
                     this.frgEntity.copMqSend.Clear();
 
-                string func_name = "Save";
-                objs = Renlera.Common.Mapping.DealBiz(func_name, new object[] { frgEntity });
+                objs = Renlera.Common.Mapping.DealBiz("Save", new object[] { frgEntity });
                 if ((int)objs[0] == 0)
                 {
                     MessageBox.Show("暂存成功！");
@@ -820,8 +817,7 @@ namespace Renlera.COP.UI
                 copFrgBase.cop_frg_base.DefaultView[0].Row["INPUT_MAN"] = base.Operator_Name;
                 copFrgBase.cop_frg_base.DefaultView[0].Row["INPUT_DATE"] = System.DateTime.Now;
                 fillMess("0");
-                string func_name = "Save";
-                objs = Renlera.Common.Mapping.DealBiz(func_name, new object[] { frgEntity });
+                objs = Renlera.Common.Mapping.DealBiz("Save", new object[] { frgEntity });
                 if ((int)objs[0] == 0)
                 {
                     MessageBox.Show("暂存成功！");
@@ -873,8 +869,7 @@ namespace Renlera.COP.UI
                 }
                 fillMqSend();
 
-                string func_name = "Save";
-                object[] objs = Renlera.Common.Mapping.DealBiz(func_name, new object[] { this.frgEntity });
+                object[] objs = Renlera.Common.Mapping.DealBiz("Save", new object[] { this.frgEntity });
 
                 if ((int)objs[0] == 0)
                 {

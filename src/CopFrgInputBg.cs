@@ -457,9 +457,8 @@ namespace Renlera.COP.UI
 
 			try
 			{
-				string tRmoReturnInfo = Renlera.REF.RefClient.DealServlet(strServletName,strMethodCode,strMessage,ref strResult);
 				// The caller parses this return value, not strResult.
-				return tRmoReturnInfo;
+				return Renlera.REF.RefClient.DealServlet(strServletName,strMethodCode,strMessage,ref strResult);
 			}
 			catch (System.Exception err)
 			{

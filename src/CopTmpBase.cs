@@ -615,8 +615,6 @@ namespace Renlera.COP.UI
 			this.textBoxName_Saic.BackColor = SystemColors.Window;
 			this.textBoxReg_Date.ReadOnly = false;
 			this.textBoxReg_Date.BackColor = SystemColors.Window;
-			this.textBoxName_Cgac.ReadOnly = false;
-			this.textBoxName_Cgac.BackColor = SystemColors.Window;			
 			this.textBoxSaic_Avail_Date.ReadOnly = false;
 			this.textBoxSaic_Avail_Date.BackColor = SystemColors.Window;
 			this.textBoxNote.ReadOnly = false;
