@@ -169,14 +169,14 @@ namespace Renlera.COP.UI
                             {
                                 // Only the first 30 characters of the result text are put in the
                                 // title, to keep it short.
-                                string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                                this.Title = "[预录入表]  数据中心入库              处理结果： " + stat4;
+                                string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                                this.Title = "[预录入表]  数据中心入库              处理结果： " + SRESULT;
                                 setOperateButton("110001");
                             }
                             if (STAT[2] == "L")
                             {
-                                string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                                this.Title = "[预录入表]  海关入库              处理结果： " + stat4;
+                                string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                                this.Title = "[预录入表]  海关入库              处理结果： " + SRESULT;
                                 setOperateButton("110001");
                             }
                         }
@@ -193,20 +193,20 @@ namespace Renlera.COP.UI
                         // buttons enabled. Every other sub-state locks the form.
                         if (STAT[2] == "U")
                         {
-                            string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[驳回退单] 已暂存              处理结果： " + stat4;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[驳回退单] 已暂存              处理结果： " + SRESULT;
                             setOperateButton("111111");
                         }
                         else if (STAT[2] == "E")
                         {
-                            string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[驳回退单] 海关退单              处理结果： " + stat4;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[驳回退单] 海关退单              处理结果： " + SRESULT;
                             setOperateButton("111111");
                         }
                         else if (STAT[2] == "3")
                         {
-                            string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[驳回退单] 数据中心退单              处理结果： " + stat4;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[驳回退单] 数据中心退单              处理结果： " + SRESULT;
                             setOperateButton("111111");
                         }
                         else
@@ -214,26 +214,26 @@ namespace Renlera.COP.UI
                             copDeclBase.Enabled = false;
                             if (STAT[2] == "0")
                             {
-                                string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                                this.Title = "[驳回退单]  已申报发送中              处理结果： " + stat4;
+                                string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                                this.Title = "[驳回退单]  已申报发送中              处理结果： " + SRESULT;
                                 setOperateButton("110001");
                             }
                             else if (STAT[2] == "1")
                             {
-                                string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                                this.Title = "[驳回退单]  等待回执中              处理结果： " + stat4;
+                                string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                                this.Title = "[驳回退单]  等待回执中              处理结果： " + SRESULT;
                                 setOperateButton("110001");
                             }
                             else if (STAT[2] == "2")
                             {
-                                string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                                this.Title = "[驳回退单]  数据中心入库              处理结果： " + stat4;
+                                string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                                this.Title = "[驳回退单]  数据中心入库              处理结果： " + SRESULT;
                                 setOperateButton("110001");
                             }
                             else if (STAT[2] == "L")
                             {
-                                string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                                this.Title = "[驳回退单]  海关入库              处理结果： " + stat4;
+                                string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                                this.Title = "[驳回退单]  海关入库              处理结果： " + SRESULT;
                                 setOperateButton("110001");
                             }
                         }
@@ -256,8 +256,8 @@ namespace Renlera.COP.UI
                                 //审批单经海关确认以后，不允许用户操作。可以进行修改操作。
                                 copDeclBase.Enabled = false;
 
-                                string stat4 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                                this.Title = "[入执法库] 海关审批通过              处理结果： " + stat4;
+                                string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                                this.Title = "[入执法库] 海关审批通过              处理结果： " + SRESULT;
                                 setOperateButton("110001");
                             }
                             else

@@ -180,14 +180,14 @@ namespace Renlera.COP.UI
 						{
 							// The result text is cut to 30 characters for the title. For example,
 							// a 45-character message shows only its first 30 characters.
-							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							this.Title = "[预录入表]  数据中心入库              处理结果： " + tmp;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							this.Title = "[预录入表]  数据中心入库              处理结果： " + SRESULT;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 						if (STAT[2] == "L")
 						{
-							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							this.Title = "[预录入表]  海关入库              处理结果： " + tmp;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							this.Title = "[预录入表]  海关入库              处理结果： " + SRESULT;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 					}
@@ -210,20 +210,20 @@ namespace Renlera.COP.UI
 
 					if (STAT[2] == "U")
 					{
-						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						this.Title = "[驳回退单] 已暂存              处理结果： " + tmp;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						this.Title = "[驳回退单] 已暂存              处理结果： " + SRESULT;
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
 					else if (STAT[2] == "E")
 					{
-						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						this.Title = "[驳回退单] 海关退单              处理结果： " + tmp;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						this.Title = "[驳回退单] 海关退单              处理结果： " + SRESULT;
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
 					else if (STAT[2] == "3")
 					{
-						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						this.Title = "[驳回退单] 数据中心退单              处理结果： " + tmp;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						this.Title = "[驳回退单] 数据中心退单              处理结果： " + SRESULT;
 						this.setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
 					else
@@ -231,26 +231,26 @@ namespace Renlera.COP.UI
 						this.copEmbBase.Enabled = false;
 						if (STAT[2] == "0")
 						{
-							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							this.Title = "[驳回退单]  已申报发送中              处理结果： " + tmp;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							this.Title = "[驳回退单]  已申报发送中              处理结果： " + SRESULT;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 						if (STAT[2] == "1")
 						{
-							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							this.Title = "[驳回退单]  等待回执中              处理结果： " + tmp;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							this.Title = "[驳回退单]  等待回执中              处理结果： " + SRESULT;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 						if (STAT[2] == "2")
 						{
-							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							this.Title = "[驳回退单]  数据中心入库              处理结果： " + tmp;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							this.Title = "[驳回退单]  数据中心入库              处理结果： " + SRESULT;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 						if (STAT[2] == "L")
 						{
-							string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							this.Title = "[驳回退单]  海关入库              处理结果： " + tmp;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							this.Title = "[驳回退单]  海关入库              处理结果： " + SRESULT;
 							this.setBtnStatus("新增(N)修改(M)");
 						}
 					}
@@ -275,8 +275,8 @@ namespace Renlera.COP.UI
 					if (STAT[2] == "G" && Parameter[1] == null)
 					{
 						Entity2View();
-						string tmp = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						this.Title = "[入执法库] 海关审批通过              处理结果： " + tmp;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						this.Title = "[入执法库] 海关审批通过              处理结果： " + SRESULT;
 						this.setBtnStatus("新增(N)修改(M)");
 						copEmbBase.Enabled = false;
 					}

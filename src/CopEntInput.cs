@@ -166,8 +166,8 @@ namespace Renlera.COP.UI
                         }
                         if (STAT[2] == "L")//海关放行
                         {
-                            string SRESULT1 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[预录入表]  海关入库              处理结果： " + SRESULT1;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[预录入表]  海关入库              处理结果： " + SRESULT;
                             this.setOperateButton("110001");
                         }
                     }
@@ -190,14 +190,14 @@ namespace Renlera.COP.UI
                     }
                     else if (STAT[2] == "E")
                     {
-                        string SRESULT1 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                        this.Title = "[驳回退单] 海关退单              处理结果： " + SRESULT1;
+                        string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                        this.Title = "[驳回退单] 海关退单              处理结果： " + SRESULT;
                         this.setOperateButton("111111");
                     }
                     else if (STAT[2] == "3")
                     {
-                        string SRESULT1 = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                        this.Title = "[驳回退单] 数据中心退单              处理结果： " + SRESULT1;
+                        string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                        this.Title = "[驳回退单] 数据中心退单              处理结果： " + SRESULT;
                         this.setOperateButton("111111");
                     }
                     else

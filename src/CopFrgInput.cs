@@ -160,14 +160,14 @@ namespace Renlera.COP.UI
                         {
                             // The result text is cut to its first 30 characters so the title stays
                             // readable.
-                            string log = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[预录入表]  数据中心入库              处理结果： " + log;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[预录入表]  数据中心入库              处理结果： " + SRESULT;
                             setOperateButton("110000");
                         }
                         if (STAT[2] == "L")
                         {
-                            string log = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[预录入表]  海关入库              处理结果： " + log;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[预录入表]  海关入库              处理结果： " + SRESULT;
                             setOperateButton("110000");
                         }
                     }
@@ -186,20 +186,20 @@ namespace Renlera.COP.UI
 
                     if (STAT[2] == "U")
                     {
-                        string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                        this.Title = "[驳回退单] 已暂存              处理结果： " + checkFlag;
+                        string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                        this.Title = "[驳回退单] 已暂存              处理结果： " + SRESULT;
                         setOperateButton("111110");
                     }
                     else if (STAT[2] == "E")
                     {
-                        string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                        this.Title = "[驳回退单] 海关退单              处理结果： " + checkFlag;
+                        string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                        this.Title = "[驳回退单] 海关退单              处理结果： " + SRESULT;
                         setOperateButton("111110");
                     }
                     else if (STAT[2] == "3")
                     {
-                        string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                        this.Title = "[驳回退单] 数据中心退单              处理结果： " + checkFlag;
+                        string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                        this.Title = "[驳回退单] 数据中心退单              处理结果： " + SRESULT;
                         setOperateButton("111110");
                     }
                     else
@@ -207,26 +207,26 @@ namespace Renlera.COP.UI
                         copFrgBase.Enabled = false;
                         if (STAT[2] == "0")
                         {
-                            string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[驳回退单]  已申报发送中              处理结果： " + checkFlag;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[驳回退单]  已申报发送中              处理结果： " + SRESULT;
                             setOperateButton("110000");
                         }
                         else if (STAT[2] == "1")
                         {
-                            string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[驳回退单]  等待回执中              处理结果： " + checkFlag;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[驳回退单]  等待回执中              处理结果： " + SRESULT;
                             setOperateButton("110000");
                         }
                         else if (STAT[2] == "2")
                         {
-                            string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[驳回退单]  数据中心入库              处理结果： " + checkFlag;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[驳回退单]  数据中心入库              处理结果： " + SRESULT;
                             setOperateButton("110000");
                         }
                         else if (STAT[2] == "L")
                         {
-                            string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                            this.Title = "[驳回退单]  海关入库              处理结果： " + checkFlag;
+                            string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                            this.Title = "[驳回退单]  海关入库              处理结果： " + SRESULT;
                             setOperateButton("110000");
                         }
                     }
@@ -260,8 +260,8 @@ namespace Renlera.COP.UI
                         Entity2View();
                         copFrgBase.Enabled = false;
 
-                        string checkFlag = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-                        this.Title = "[入执法库] 海关审批通过              处理结果： " + checkFlag;
+                        string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+                        this.Title = "[入执法库] 海关审批通过              处理结果： " + SRESULT;
                         setOperateButton("110000");
                     }
                     else if (STAT[2] == "U")

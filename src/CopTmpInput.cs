@@ -167,14 +167,14 @@ namespace Renlera.COP.UI
 						// fourth element here or this line throws. The message is cut to 30
 						// characters so the title stays on one line, e.g. a 45-character message
 						// keeps characters 0 to 29.
-						string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						Title = "[预录入表]  数据中心入库              处理结果： " + info;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						Title = "[预录入表]  数据中心入库              处理结果： " + SRESULT;
 						setBtnStatus("新增(N)修改(M)");
 					}
 					if (STAT[2] == "L")
 					{
-						string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						Title = "[预录入表]  海关入库              处理结果： " + info;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						Title = "[预录入表]  海关入库              处理结果： " + SRESULT;
 						setBtnStatus("新增(N)修改(M)");
 					}
 					break;
@@ -187,20 +187,20 @@ namespace Renlera.COP.UI
 					Entity2View();
 					if (STAT[2] == "U")
 					{
-						string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						Title = "[驳回退单] 已暂存              处理结果： " + info;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						Title = "[驳回退单] 已暂存              处理结果： " + SRESULT;
 						setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
 					else if (STAT[2] == "E")
 					{
-						string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						Title = "[驳回退单] 海关退单              处理结果： " + info;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						Title = "[驳回退单] 海关退单              处理结果： " + SRESULT;
 						setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
 					else if (STAT[2] == "3")
 					{
-						string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-						Title = "[驳回退单] 数据中心退单              处理结果： " + info;
+						string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+						Title = "[驳回退单] 数据中心退单              处理结果： " + SRESULT;
 						setBtnStatus("新增(N)修改(M)删除(D)暂存(S)申报(R)");
 					}
 					else
@@ -208,26 +208,26 @@ namespace Renlera.COP.UI
 						copTmpBase.Enabled = false;
 						if (STAT[2] == "0")
 						{
-							string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							Title = "[驳回退单]  已申报发送中              处理结果： " + info;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							Title = "[驳回退单]  已申报发送中              处理结果： " + SRESULT;
 							setBtnStatus("新增(N)修改(M)");
 						}
 						if (STAT[2] == "1")
 						{
-							string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							Title = "[驳回退单]  等待回执中              处理结果： " + info;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							Title = "[驳回退单]  等待回执中              处理结果： " + SRESULT;
 							setBtnStatus("新增(N)修改(M)");
 						}
 						if (STAT[2] == "2")
 						{
-							string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							Title = "[驳回退单]  数据中心入库              处理结果： " + info;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							Title = "[驳回退单]  数据中心入库              处理结果： " + SRESULT;
 							setBtnStatus("新增(N)修改(M)");
 						}
 						if (STAT[2] == "L")
 						{
-							string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							Title = "[驳回退单]  海关入库              处理结果： " + info;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							Title = "[驳回退单]  海关入库              处理结果： " + SRESULT;
 							setBtnStatus("新增(N)修改(M)");
 						}
 					}
@@ -248,8 +248,8 @@ namespace Renlera.COP.UI
 						if (Parameter[1] == null)
 						{
 							Entity2View();
-							string info = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
-							Title = "[入执法库] 海关审批通过              处理结果： " + info;
+							string SRESULT = STAT[3].Length > 30 ? STAT[3].Substring(0, 30) : STAT[3];
+							Title = "[入执法库] 海关审批通过              处理结果： " + SRESULT;
 							setBtnStatus("新增(N)修改(M)");
 							copTmpBase.Enabled = false;
 						}
