@@ -278,8 +278,8 @@ namespace Renlera.COP.UI
 				// becomes "000000000000012345", matching the padding done on Enter.
 				if (this.tEntSeqNo.Text.Trim().Length < 18)
 				{
-					int i_su = this.tEntSeqNo.Text.Trim().Length;
-					for (int i = 0; i < 18 - i_su; i++ )
+					int length = this.tEntSeqNo.Text.Trim().Length;
+					for (int i = 0; i < 18 - length; i++ )
 					{
 						this.tEntSeqNo.Text = "0" + this.tEntSeqNo.Text.Trim();
 					}

@@ -516,15 +516,15 @@ namespace Renlera.COP.UI
 			//填写表头数据PRE_SEQ_NO/OPER_TYPE/BILL_TYPE/DEAL_FLAG
 			if (entEntity.copMess.DefaultView.Count < 1)
 			{
-				DataRow drL = entEntity.copMess.NewRow();
-				drL["PRE_SEQ_NO"]	   = copEmbBase.textBoxPre_Seq_No.Text.ToString();
-				drL["BILL_TYPE"]      = "032";
-				drL["OPER_TYPE"]      = STAT[0];
-				drL["DEAL_FLAG"]      = "Y";
-				drL["NOTE"]			   = "";
-				drL["UNIT_CODE"]	   = UnitCode; 
+				DataRow drMess = entEntity.copMess.NewRow();
+				drMess["PRE_SEQ_NO"]	   = copEmbBase.textBoxPre_Seq_No.Text.ToString();
+				drMess["BILL_TYPE"]      = "032";
+				drMess["OPER_TYPE"]      = STAT[0];
+				drMess["DEAL_FLAG"]      = "Y";
+				drMess["NOTE"]			   = "";
+				drMess["UNIT_CODE"]	   = UnitCode; 
 
-				entEntity.copMess.Rows.Add(drL);
+				entEntity.copMess.Rows.Add(drMess);
 			}
 			else
 			{
@@ -605,20 +605,20 @@ namespace Renlera.COP.UI
 			//添加一条签名记录
 			if (entEntity.copSign.DefaultView.Count < 1)
 			{
-				DataRow drLic = entEntity.copSign.NewRow();
-				drLic["PRE_SEQ_NO"]  = entEntity.copEntBase.DefaultView[0]["PRE_SEQ_NO"].ToString();
-				drLic["ENT_SEQ_NO"]  = entEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
-				drLic["FORM_TYPE"]    = "032";
-				drLic["DECL_TYPE"]    = STAT[0];
-				drLic["SIGN_DATE"] = System.DateTime.Now;
-				drLic["SIGN"]  = sign;
-				drLic["ICCARD_ID"]  = this.Operator_Code;
-				drLic["ICCARD_NAME"]  = this.Operator_Name;
-				drLic["UNIT_CODE"]	= UnitCode; 
-				drLic["UNIT_NAME"]	= UnitName; 
-				drLic["CERT_SEQ_NO"]  = certno;
+				DataRow drSign = entEntity.copSign.NewRow();
+				drSign["PRE_SEQ_NO"]  = entEntity.copEntBase.DefaultView[0]["PRE_SEQ_NO"].ToString();
+				drSign["ENT_SEQ_NO"]  = entEntity.copEntBase.DefaultView[0]["ENT_SEQ_NO"].ToString();
+				drSign["FORM_TYPE"]    = "032";
+				drSign["DECL_TYPE"]    = STAT[0];
+				drSign["SIGN_DATE"] = System.DateTime.Now;
+				drSign["SIGN"]  = sign;
+				drSign["ICCARD_ID"]  = this.Operator_Code;
+				drSign["ICCARD_NAME"]  = this.Operator_Name;
+				drSign["UNIT_CODE"]	= UnitCode; 
+				drSign["UNIT_NAME"]	= UnitName; 
+				drSign["CERT_SEQ_NO"]  = certno;
 
-				entEntity.copSign.Rows.Add(drLic);
+				entEntity.copSign.Rows.Add(drSign);
 			}
 			else
 			{

@@ -329,7 +329,7 @@ namespace Renlera.COP.UI
 				defaultValue=Renlera.Common.RegEdit.GetRegistry("COP");
 				// The BGH_CODE value from the COP registry section is passed to DealDownData along
 				// with the downloaded text.
-				string tem=defaultValue["BGH_CODE"].ToString();
+				string strBgh=defaultValue["BGH_CODE"].ToString();
 				
 				string retInfo=DownCopData();
 				if(retInfo!=null)
@@ -345,7 +345,7 @@ namespace Renlera.COP.UI
 					{
 						try
 						{
-							dt=Mapping.DealBiz("DealDownData",new object[3]{retInfo,"3",tem})[1] as DataTable;
+							dt=Mapping.DealBiz("DealDownData",new object[3]{retInfo,"3",strBgh})[1] as DataTable;
 						}
 						catch(Exception e)
 						{

@@ -1991,9 +1991,9 @@ namespace Renlera.COP.UI
 		//国标代码格式校验
 		public bool GBCodeCheck(string taxCode)
 		{
-			string s13 = "";
-			int	s2_4 = 0;
-			int	s3_60 = 0;
+			string checkChar = "";
+			int	weightedSum = 0;
+			int	checkValue = 0;
 			int i = 0;
 			// The first seven characters must not contain "Z"; any "Z" there fails the check at
 			// once.
@@ -2003,68 +2003,68 @@ namespace Renlera.COP.UI
 			// Codes 65 to 89 ("A" to "Y") count as 10 to 34, and any other character is parsed as
 			// a digit. A space leaves the sum unchanged but forces the expected check character to
 			// "C".
-			if (taxCode[0] == ' ') s13 = "C";
+			if (taxCode[0] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[0]) >= 65 && Convert.ToInt32(taxCode[0]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[0]) - 65 + 10) * 3;
-			else s2_4 += Convert.ToInt32(taxCode[0].ToString()) * 3;
+				weightedSum += (Convert.ToInt32(taxCode[0]) - 65 + 10) * 3;
+			else weightedSum += Convert.ToInt32(taxCode[0].ToString()) * 3;
 
-			if (taxCode[1] == ' ') s13 = "C";
+			if (taxCode[1] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[1]) >= 65 && Convert.ToInt32(taxCode[1]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[1]) - 65 + 10) * 7;
-			else s2_4 += Convert.ToInt32(taxCode[1].ToString()) * 7;
+				weightedSum += (Convert.ToInt32(taxCode[1]) - 65 + 10) * 7;
+			else weightedSum += Convert.ToInt32(taxCode[1].ToString()) * 7;
 
-			if (taxCode[2] == ' ') s13 = "C";
+			if (taxCode[2] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[2]) >= 65 && Convert.ToInt32(taxCode[2]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[2]) - 65 + 10) * 9;
-			else s2_4 += Convert.ToInt32(taxCode[2].ToString()) * 9;
+				weightedSum += (Convert.ToInt32(taxCode[2]) - 65 + 10) * 9;
+			else weightedSum += Convert.ToInt32(taxCode[2].ToString()) * 9;
 
-			if (taxCode[3] == ' ') s13 = "C";
+			if (taxCode[3] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[3]) >= 65 && Convert.ToInt32(taxCode[3]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[3]) - 65 + 10) * 10;
-			else s2_4 += Convert.ToInt32(taxCode[3].ToString()) * 10;
+				weightedSum += (Convert.ToInt32(taxCode[3]) - 65 + 10) * 10;
+			else weightedSum += Convert.ToInt32(taxCode[3].ToString()) * 10;
 
-			if (taxCode[4] == ' ') s13 = "C";
+			if (taxCode[4] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[4]) >= 65 && Convert.ToInt32(taxCode[4]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[4]) - 65 + 10) * 5;
-			else s2_4 += Convert.ToInt32(taxCode[4].ToString()) * 5;
+				weightedSum += (Convert.ToInt32(taxCode[4]) - 65 + 10) * 5;
+			else weightedSum += Convert.ToInt32(taxCode[4].ToString()) * 5;
 
-			if (taxCode[5] == ' ') s13 = "C";
+			if (taxCode[5] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[5]) >= 65 && Convert.ToInt32(taxCode[5]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[5]) - 65 + 10) * 8;
-			else s2_4 += Convert.ToInt32(taxCode[5].ToString()) * 8;
+				weightedSum += (Convert.ToInt32(taxCode[5]) - 65 + 10) * 8;
+			else weightedSum += Convert.ToInt32(taxCode[5].ToString()) * 8;
 
-			if (taxCode[6] == ' ') s13 = "C";
+			if (taxCode[6] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[6]) >= 65 && Convert.ToInt32(taxCode[6]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[6]) - 65 + 10) * 4;
-			else s2_4 += Convert.ToInt32(taxCode[6].ToString()) * 4;
+				weightedSum += (Convert.ToInt32(taxCode[6]) - 65 + 10) * 4;
+			else weightedSum += Convert.ToInt32(taxCode[6].ToString()) * 4;
 
-			if (taxCode[7] == ' ') s13 = "C";
+			if (taxCode[7] == ' ') checkChar = "C";
 			else if (Convert.ToInt32(taxCode[7]) >= 65 && Convert.ToInt32(taxCode[7]) <= 89)
-				s2_4 += (Convert.ToInt32(taxCode[7]) - 65 + 10) * 2;
-			else s2_4 += Convert.ToInt32(taxCode[7].ToString()) * 2;
+				weightedSum += (Convert.ToInt32(taxCode[7]) - 65 + 10) * 2;
+			else weightedSum += Convert.ToInt32(taxCode[7].ToString()) * 2;
 
-			// Repeated subtraction brings the sum into 1..11, so the check value 11 - s2_4 falls
+			// Repeated subtraction brings the sum into 1..11, so the check value 11 - weightedSum falls
 			// in 0..10. For "12345678", the sum is 3+14+27+40+25+48+28+16 = 201, which reduces to
 			// 3, giving a check value of 8.
-			while(s2_4 > 11)
+			while(weightedSum > 11)
 			{ 
-				s2_4 = s2_4 - 11;
+				weightedSum = weightedSum - 11;
 			}
 
 			//取模
-			s3_60 = 11 - s2_4;
+			checkValue = 11 - weightedSum;
 			// A space seen earlier has already set the expected character to "C". Otherwise the
 			// value 10 is written as "X" and 0..9 as the digit itself.
-			if (s13 == ""){ 
-				if (s3_60 == 10)
-					s13 = "X";
+			if (checkChar == ""){ 
+				if (checkValue == 10)
+					checkChar = "X";
 				else 
-					s13 = Convert.ToString(s3_60);
+					checkChar = Convert.ToString(checkValue);
 			}
 
 			// The ninth character is compared with the computed check character, so "123456788"
 			// passes.
-			if (s13 == taxCode[8].ToString()){
+			if (checkChar == taxCode[8].ToString()){
 				//验证通过
 				return true;
 			}

@@ -1893,8 +1893,8 @@ namespace Renlera.COP.UI
 
         private void tPostCode_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            String regphone = @"^(\d{6})?$";
-            if (!System.Text.RegularExpressions.Regex.IsMatch(((scTextBox)sender).Text.ToString(), @regphone))
+            String regpostcode = @"^(\d{6})?$";
+            if (!System.Text.RegularExpressions.Regex.IsMatch(((scTextBox)sender).Text.ToString(), @regpostcode))
             {
                 System.Windows.Forms.MessageBox.Show("提示：您输入的邮编格式不正确 ！");
                 ((scTextBox)sender).Focus();

@@ -483,7 +483,7 @@ namespace Renlera.COP.UI
         /// </summary>
         private void GetSign(string data, out string sign, out string certno)
         {
-            string ree = string.Empty;
+            string strError = string.Empty;
             sign = "";
             certno = "";
             if (IKeyAPI.InitKey() == 0)
@@ -493,21 +493,21 @@ namespace Renlera.COP.UI
                     }
                     else
                     {
-                        ree = "IKEY不匹配，是否已插入正确的IKEY";
+                        strError = "IKEY不匹配，是否已插入正确的IKEY";
                     }
             }
             else
             {
-                ree="未插IKEY，是否已插入正确的IKEY";
+                strError="未插IKEY，是否已插入正确的IKEY";
             }
             // The certificate number is read and the key closed on every path, including after a
             // failed init or sign, so the key is never left open before the retry prompt.
             IKeyAPI.GetCertNo(ref certno);
             IKeyAPI.CloseKey();
             
-            if (ree == string.Empty)
+            if (strError == string.Empty)
                 return;
-            DialogResult result = MessageBox.Show(ree, "使用IKEY加签错误", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+            DialogResult result = MessageBox.Show(strError, "使用IKEY加签错误", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
 
             if (result == DialogResult.Yes)
                 GetSign(data, out sign, out certno);

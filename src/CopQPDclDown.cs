@@ -317,8 +317,8 @@ namespace Renlera.COP.UI
                         // back into the box, so it is also what DownDeclData signs and sends.
                         if(this.tEntSeqNo.Text.Trim().Length < 18)
                         {
-                            int countzero=this.tEntSeqNo.Text.Trim().Length;
-                            for(int i=0;i<18-countzero;i++)
+                            int length=this.tEntSeqNo.Text.Trim().Length;
+                            for(int i=0;i<18-length;i++)
                                 this.tEntSeqNo.Text ="0"+this.tEntSeqNo.Text.Trim();
                         }
                  }
@@ -554,13 +554,13 @@ namespace Renlera.COP.UI
 		/// </summary>
 		private void scListView1_DoubleClick(object sender, System.EventArgs e)
 		{
-			string strFlag;
+			string strPreSeqNo;
             int iNum = dt.Rows.Count;
-            strFlag=this.scListView1.SelectedItems[0].SubItems[0].Text.ToString().Trim();
+            strPreSeqNo=this.scListView1.SelectedItems[0].SubItems[0].Text.ToString().Trim();
             LoadControlEventArgs myArgs=new LoadControlEventArgs();
 			for(int i=0;i<iNum;i++)
 			{
-                if(dt.Rows[i]["pre_seq_no"].ToString()==strFlag)
+                if(dt.Rows[i]["pre_seq_no"].ToString()==strPreSeqNo)
 				{
                    switch (dt.Rows[i]["flag"].ToString())
                    {
@@ -632,8 +632,8 @@ namespace Renlera.COP.UI
                     // 18-character value is left unchanged.
                     if(this.tEntSeqNo.Text.Trim().Length < 18)
                     {
-                        int countzero=this.tEntSeqNo.Text.Trim().Length;
-                        for(int i=0;i<18-countzero;i++)
+                        int length=this.tEntSeqNo.Text.Trim().Length;
+                        for(int i=0;i<18-length;i++)
                             this.tEntSeqNo.Text ="0"+this.tEntSeqNo.Text.Trim();
                     }
                 }

@@ -552,42 +552,42 @@ namespace Renlera.COP.UI.QRY
 		private string  sqlfromcode(string code)
 		{
 			string[] myArray=new string[]{"预录入号","A.PRE_SEQ_NO","企业编码","A.REG_CO_CGAC","企业简称","A.NAME_CGAC","企业名称","A.NAME_SAIC"};
-			int k=0;	//字段名之后是运算符，再后是值
+			int opStart=0;	//字段名之后是运算符，再后是值
 			for(int i=0;i<myArray.Length;i=i+2)
 			{
 				if(code.StartsWith(myArray[i]))
 				{
 					code = myArray[i+1]+code.Substring(myArray[i].Length);
-					k = myArray[i+1].Length;
+					opStart = myArray[i+1].Length;
 				}
 			}
 			
 			string tempconvert="";
 			//等于
-			if(code.IndexOf("等于")==k)
+			if(code.IndexOf("等于")==opStart)
 			{
-				tempconvert= code.Substring(0,k)+"='"+code.Substring(k+"等于".Length);
+				tempconvert= code.Substring(0,opStart)+"='"+code.Substring(opStart+"等于".Length);
 				tempconvert += "'";
 				return tempconvert;
 			}
 				//包含
-			else if(code.IndexOf("包含")==k)
+			else if(code.IndexOf("包含")==opStart)
 			{
-				tempconvert=code.Substring(0,k)+" like '%"+code.Substring(k+"包含".Length);
+				tempconvert=code.Substring(0,opStart)+" like '%"+code.Substring(opStart+"包含".Length);
 				tempconvert += "%'";
 				return tempconvert;
 			}
 				//开始于
-			else if(code.IndexOf("以...开头")==k)
+			else if(code.IndexOf("以...开头")==opStart)
 			{
-				tempconvert=code.Substring(0,k)+" like '"+code.Substring(k+"以...开头".Length);
+				tempconvert=code.Substring(0,opStart)+" like '"+code.Substring(opStart+"以...开头".Length);
 				tempconvert += "%'";
 				return tempconvert;
 			}
 				//结尾于
-			else if(code.IndexOf("以...结尾")==k)
+			else if(code.IndexOf("以...结尾")==opStart)
 			{
-				tempconvert=code.Substring(0,k)+" like  '%"+code.Substring(k+"以...结尾".Length);
+				tempconvert=code.Substring(0,opStart)+" like  '%"+code.Substring(opStart+"以...结尾".Length);
 				tempconvert += "'";
 				return tempconvert;
 			}

@@ -525,37 +525,37 @@ namespace Renlera.COP.UI.QRY
 		private string sqlfromcode(string code)           //转换条件表达式
 		{
 			string[] popstr={"预录入号","A.PRE_SEQ_NO","企业编码","A.REG_CO_CGAC","企业简称","A.NAME_CGAC","企业名称","A.NAME_SAIC"};
-			int k=0;    //字段名之后是运算符，再后是值
+			int opStart=0;    //字段名之后是运算符，再后是值
 			for (int i=0;i<popstr.Length;i+=2)
 				if (code.StartsWith(popstr[i]))
 				{
 					code=popstr[i+1]+code.Substring(popstr[i].Length);
-					k=popstr[i+1].Length;
+					opStart=popstr[i+1].Length;
 				}
 			string result="";
-			if (code.IndexOf("等于")==k)
+			if (code.IndexOf("等于")==opStart)
 			{
-				result=code.Substring(0,k)+"='"+code.Substring(k+"等于".Length);
+				result=code.Substring(0,opStart)+"='"+code.Substring(opStart+"等于".Length);
 				result+="'";
 				return result;
 
 			}
-			if (code.IndexOf("包含")==k)
+			if (code.IndexOf("包含")==opStart)
 			{
-				result=code.Substring(0,k)+" like '%"+code.Substring(k+"包含".Length);
+				result=code.Substring(0,opStart)+" like '%"+code.Substring(opStart+"包含".Length);
 				result+="%'";
 				return result;
 			
 			}
-			if (code.IndexOf("以...开头")==k)
+			if (code.IndexOf("以...开头")==opStart)
 			{
-				result=code.Substring(0,k)+" like '"+code.Substring(k+"以...开头".Length);
+				result=code.Substring(0,opStart)+" like '"+code.Substring(opStart+"以...开头".Length);
 				result+="%'";
 				return result;
 			}
-			if (code.IndexOf("以...结尾")==k)
+			if (code.IndexOf("以...结尾")==opStart)
 			{
-				result=code.Substring(0,k)+" like  '%"+code.Substring(k+"以...结尾".Length);
+				result=code.Substring(0,opStart)+" like  '%"+code.Substring(opStart+"以...结尾".Length);
 				result+="'";
 				return result;
 
