@@ -19,7 +19,7 @@ namespace Renlera.COP.UI {
 		/// <param name="certNo">返回证书编号</param>
 		/// <returns>是否成功</returns>
 		public static bool GetSign(string data,out string sign,out string certNo) {
-			// sign and certNo stay empty unless every step succeeds.
+			// sign and certNo stay empty until the step that fills them succeeds.
 			string error = string.Empty;
 			sign = string.Empty;
 			certNo = string.Empty;

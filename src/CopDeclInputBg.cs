@@ -393,10 +393,10 @@ namespace Renlera.COP.UI
 			}
 			else  //从备案数据下载中心查找
 			{
-				// The change number comes from the "COP" registry settings and goes with the
+				// The broker code comes from the "COP" registry settings and goes with the
 				// downloaded data for storing.
 				this.defaultValue = Renlera.Common.RegEdit.GetRegistry("COP");
-				string sBgCode = this.defaultValue["BGH_CODE"].ToString();			//变更号
+				string sBgCode = this.defaultValue["BGH_CODE"].ToString();			//报关行代码
 				string stemp;
 				stemp = DownDeclData();
 

@@ -551,10 +551,7 @@ namespace Renlera.COP.UI
 
 		public void ShowDetails()
 		{
-			// 将类
-			// 数据
-			// 显示到
-			// 界面上
+			// 将类数据显示到界面上
 			Renlera.Common.CommFunc.ClearList(ControlList);
 			Renlera.Common.CommFunc.Entity2View(ControlList,this.cop_emb_base);
 		}
@@ -567,15 +564,10 @@ namespace Renlera.COP.UI
 		}
 		public void SetReadOnly()
 		{
-			// 将所有
-			// scTextBox
-			// 设置为
-			// 只读
+			// 将所有scTextBox设置为只读
 			foreach (Control c in this.Controls)
 			{
-				// 所有
-				// scTextBox
-				// 设置为 只读
+				// 所有scTextBox设置为只读
 				if (c.GetType() == typeof(scTextBox) || c.GetType().IsSubclassOf(typeof(scTextBox)))
 				{
 					(c as scTextBox).ReadOnly = true;

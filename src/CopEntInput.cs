@@ -931,8 +931,8 @@ namespace Renlera.COP.UI
                     }
                 }
             }
-            // The date shown on screen is refreshed from the row on every path, including early
-            // returns in the first branch that did not set INPUT_DATE.
+            // The date shown on screen is refreshed from the row on every path that gets here,
+            // also after a failed check or save that did not set INPUT_DATE.
             this.copEntBase.textBoxINPUT_DATE.Value = copEntBase.cop_ent_base.DefaultView[0].Row["INPUT_DATE"].ToString();
         }
 

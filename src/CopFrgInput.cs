@@ -825,8 +825,8 @@ namespace Renlera.COP.UI
                     setOperateButton("111110");
                 }
             }
-            // Shows the server-side input date and operator on the form, even when the save
-            // failed.
+            // Shows the input date and operator set on the row above on the form, even when the
+            // save failed.
             copFrgBase.textBoxINPUT_DATE.Text = copFrgBase.cop_frg_base.DefaultView[0].Row["INPUT_DATE"].ToString();
             copFrgBase.TextBoxINPUT_MAN.Text = copFrgBase.cop_frg_base.DefaultView[0].Row["INPUT_MAN"].ToString();
         }

@@ -401,7 +401,7 @@ namespace Renlera.COP.UI.PRN
 						throw e;
 					}
 					// tabFlag changes to "cur" when a row with func code 030 exists; ENTHEAD and
-					// ENTBODY set it but never pass it on, whereas ENTREP, MANREP and MANAGER send
+					// ENTBODY (and BROKER) set it but never pass it on, whereas ENTREP, MANREP and MANAGER send
 					// it to their query.
 					if (rtable.DefaultView.Count>0) tabFlag="cur";
 

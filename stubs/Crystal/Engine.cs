@@ -148,7 +148,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 		}
 
 		/// <summary>
-		/// 在 PrintOptions 所选（未选即默认）的打印机上印出各节已填的文本（一页；startPageN、endPageN 为 0 即全部）
+		/// 在 PrintOptions 所选（未选即默认）的打印机上印出各节已填的文本（一页；startPageN、endPageN 不用）
 		/// </summary>
 		public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
 		{
